@@ -1,0 +1,6 @@
+namespace CustomCode{
+	/// <summary>
+	/// Signature for handlers taking no arguments and returning nothing.
+	/// </summary>
+	public delegate void EmptyEventHandler();
+}

@@ -1,0 +1,100 @@
+using System;
+using UnityEngine;
+using Random = UnityEngine.Random;
+using UnityEngine.UI;
+using Image = UnityEngine.UI.Image;
+using System.Runtime.Serialization.Json;
+using Text = UnityEngine.UI.Text;
+using Object = System.Object;
+
+/// <summary>
+/// Scoring button for slot 10, large straight: a flat 40 when five different faces each appear
+/// once, otherwise zero.
+/// </summary>
+public class Tap_save4 : MonoBehaviour {
+	public GameObject t7, dice1, dice2, dice3, dice4, dice5, b1,b2;
+	/// <summary>
+	/// flag carries the match result between the two stages. It is set back to false only after a
+	/// successful score.
+	/// </summary>
+	private bool flag = false;
+	// Use this for initialization
+	void Start () {
+		
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Each frame re-enables the collider on Game.l1[10] while the slot is not filled.
+		if (Game.mas_play1_1[10] != 1) {
+						if ((Game.l1[10].GetComponent<BoxCollider2D>().enabled) == false) {
+			Game.l1[10].GetComponent<BoxCollider2D>().enabled = true;		}
+		}
+		
+	}
+	
+	void OnMouseUp(){
+		// The six branches cover each way of leaving one face out of k1..k6 and requiring the
+		// other five counts to equal 1. With five dice, that means five different faces. The extra
+		// != 0 terms cannot change the result once the == 1 tests hold.
+		if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
+			flag = true;
+		} else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k6 !=0 && Game.mas_play1_1[10] == 0) {
+			flag = true;
+		} else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
+			flag = true;
+		} else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
+			flag = true;
+		} else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
+			flag = true;
+		} else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
+			flag = true;
+		}
+
+		// Scores 40 whenever flag is set. The open-slot test (0) lives only in the conditions
+		// above.
+		if (flag == true) {
+			Game.pl1[10].GetComponent<TextMesh>().text = "" + 40;
+			Game.summa_pl1 += 40;
+			Game.pl1[10].GetComponent<TextMesh>().color = Color.black;
+			Game.mas_play1_1[10] = 1;
+			for (int i = 0; i < Game.pl1.Length; i++) {
+				if (Game.mas_play1_1[i] == 0) {
+					Game.pl1[i].GetComponent<TextMesh>().text ="" ;
+				}
+				
+			}
+			b1.SetActive(false);
+			b2.SetActive(true);
+			GameObject.Find("source").GetComponent<TextMesh>().text = ""; 
+			flag = false;
+		} else if (Game.mas_play1_1[10] != 1) {
+						if ((Game.l1[10].GetComponent<BoxCollider2D>().enabled) == false) {
+			Game.l1[10].GetComponent<BoxCollider2D>().enabled = true;		}
+				Game.pl1[10].GetComponent<TextMesh>().text = "" + 0;
+				Game.pl1[10].GetComponent<TextMesh>().color = Color.black;
+				Game.mas_play1_1[10] = 1;
+				for (int i = 0; i < Game.pl1.Length; i++) {
+					if (Game.mas_play1_1[i] == 0) {
+						Game.pl1[i].GetComponent<TextMesh>().text ="" ;
+					}
+					
+				}
+			b1.SetActive(false);
+			b2.SetActive(true);
+		}
+
+		// The dice are reset to x = 0..4 and hidden on every click, using dice1's z for all five.
+		dice1.transform.localPosition = new Vector3(0f, 0f, dice1.transform.localPosition.z);
+		dice2.transform.localPosition = new Vector3(1f, 0f, dice1.transform.localPosition.z);
+		dice3.transform.localPosition = new Vector3(2f, 0f, dice1.transform.localPosition.z);
+		dice4.transform.localPosition = new Vector3(3f, 0f, dice1.transform.localPosition.z);
+		dice5.transform.localPosition = new Vector3(4f, 0f, dice1.transform.localPosition.z);
+		dice1.SetActive (false);
+		dice2.SetActive (false);
+		dice3.SetActive (false);
+		dice4.SetActive (false);
+		dice5.SetActive (false);
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class summa_pl1 : MonoBehaviour
+{
+	private void Start()
+	{
+	}
+
+	/// <summary>
+	/// Copies player one's total to this text every frame.
+	/// </summary>
+	private void Update()
+	{
+		base.gameObject.GetComponent<TextMesh>().text = string.Empty + Game.summa_pl1;
+	}
+}
