@@ -66,6 +66,7 @@ public class Game : MScene {
     protected override void InitGui()               // первый вызов , инициализация
     {
         base.InitGui();                                    // иниц.базового класса
+        summa_pl1 = 0; summa_pl2 = 0;                      // a new game starts from zero totals
 
         // Labels 1 to 15 name player 1's categories and 16 to 28 player 2's. If a name is not
         // found, Find returns null and GetComponent throws.
@@ -296,7 +297,7 @@ public class Game : MScene {
         {
             // A draw reaches Complete(false), but Complete checks equality itself and shows both
             // names.
-            if (source > source2)
+            if (summa_pl1 > summa_pl2)
             {
                 Complete(true);
             }
@@ -350,7 +351,7 @@ public class Game : MScene {
 	
 	void Complete (bool complete) { // конец игры, вывод информации
         // Equal totals show both player names as a draw, whatever complete says.
-        if (source != source2)
+        if (summa_pl1 != summa_pl2)
         {
             showFinish(Localization.getText(complete ? "Player 1" : "Player 2"));
         }

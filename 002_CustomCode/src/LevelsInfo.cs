@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class LevelsInfo : XmlInfo
 {
-	public List<LevelInfo> levels;
+	public List<ItemInfo> levels;
 	
 	public LevelsInfo():base(){}
 	public LevelsInfo(string assetName):base(assetName){}
@@ -14,14 +14,14 @@ public class LevelsInfo : XmlInfo
 		base.Parse(xml);
 		
 		// List is rebuilt on each Parse, dropping earlier levels.
-		levels = new List<LevelInfo>();
+		levels = new List<ItemInfo>();
 		
-		// Each child two levels below the second top-level node becomes one LevelInfo, in document
+		// Each child two levels below the second top-level node becomes one ItemInfo, in document
 		// order.
 		XmlNodeList nodes = xml.ChildNodes[1].ChildNodes[0].ChildNodes;
 		foreach(XmlNode node in nodes)
 		{
-			LevelInfo level = new LevelInfo();
+			ItemInfo level = new ItemInfo();
 			level.Parse(node);
 			levels.Add(level);
 		}

@@ -5,7 +5,6 @@ using UnityEngine;
 
 namespace CustomCode
 {
-	public delegate void EmptyEventHandler();
 
 	/// <summary>
 	/// Persistent singleton that adds components named by text assets and raises scene, pause,
