@@ -68,6 +68,7 @@ public static class Program
 			else target.SendMessage(cmd[2]);
 			break;
 		case "pref": PlayerPrefs.SetInt(cmd[1], int.Parse(cmd[2])); break;
+		case "load": Application.LoadLevel(cmd[1]); break;
 		case "show": Show(); break;
 		default: Console.WriteLine("! unknown command " + cmd[0]); break;
 		}
@@ -94,6 +95,17 @@ public static class Program
 			Console.WriteLine("dice: " + string.Join(" ", GameObject.FindGameObjectsWithTag(one ? "kosti" : "kosti2").Select((d, i) =>
 				d.name + "=" + d.GetComponent<SpriteRenderer>().sprite.name + (free[i] == 0 ? "(held)" : ""))));
 		}
+		foreach(MButton button in UnityEngine.Object.FindObjectsOfType(typeof(MButton)))
+		{
+			MLabel label = button.GetComponentInChildren<MLabel>();
+			Console.WriteLine("button: " + button.name + (label != null ? " " + label.text : "") + " at " + button.x.ToString("0.00") + ","
+				+ button.y.ToString("0.00") + (button.enable ? "" : " locked")
+				+ (button is MLevelButton ? " stars " + button.GetComponentsInChildren<MStar>().Count(s => s.enabled) : ""));
+		}
+		foreach(MSlider slider in UnityEngine.Object.FindObjectsOfType(typeof(MSlider)))
+			Console.WriteLine("slider: " + slider.value);
+		foreach(back_s back in UnityEngine.Object.FindObjectsOfType(typeof(back_s)))
+			Console.WriteLine("background: y " + back.transform.position.y + ", scale " + back.transform.localScale);
 		foreach(MPopup popup in UnityEngine.Object.FindObjectsOfType(typeof(MPopup)))
 			Console.WriteLine("popup: " + popup.name + " " + popup.label.text);
 		foreach(string label in Engine.GuiLabels)

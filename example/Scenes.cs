@@ -83,7 +83,6 @@ public static class Scenes
 		MSlider slider = Sprite("Slider", null, 0, -2, 200, 40).AddComponent<MSlider>();
 		slider.fill = Sprite("fill", slider.transform, 0, 0, 200, 40).GetComponent<SpriteRenderer>();
 		slider.point = Sprite("point", slider.transform, 0, 0, 20, 40).GetComponent<SpriteRenderer>();
-		slider.DefaultValue = 0.5f;
 	}
 
 	public static void Levels()
