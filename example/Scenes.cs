@@ -88,7 +88,7 @@ public static class Scenes
 	public static void Levels()
 	{
 		Levels levels = Make("Levels", null, 0, 0).AddComponent<Levels>();
-		Button("BackBtn", null, 0, 0, MUIComponent.AligmentType.TOP_LEFT);
+		Button("BackBtn", levels.transform, 0, 0, MUIComponent.AligmentType.TOP_LEFT);
 		Sounds();
 		GameObject tile = Clickable("tile", null, 0, 0);
 		tile.AddComponent<MLevelButton>();
@@ -106,7 +106,7 @@ public static class Scenes
 		Game game = Make("Game", null, 0, 0).AddComponent<Game>();
 		game.pause = Popup<MPause>("Pause");
 		game.finish = Popup<MFinish>("Finish");
-		Button("PauseBtn", null, 0, 0, MUIComponent.AligmentType.TOP_RIGHT);
+		Button("PauseBtn", game.transform, 0, 0, MUIComponent.AligmentType.TOP_RIGHT);
 		Sounds();
 		Make("mus", null, 0, 0).AddComponent<AudioSource>();
 		for(int i = 1; i <= 28; i++)
