@@ -70,6 +70,12 @@ public static class Program
 		case "pref": PlayerPrefs.SetInt(cmd[1], int.Parse(cmd[2])); break;
 		case "load": Application.LoadLevel(cmd[1]); break;
 		case "show": Show(); break;
+		case "xml":
+			System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+			xml.Load(cmd[1]);
+			foreach(ItemInfo level in new LevelsInfo(xml).levels)
+				Console.WriteLine("level " + level.level + ": x " + level.x + ", y " + level.y + ", rows " + level.rows + ", cols " + level.cols);
+			break;
 		default: Console.WriteLine("! unknown command " + cmd[0]); break;
 		}
 	}
