@@ -17,7 +17,6 @@ namespace UnityEngine
 		public Component GetComponentInChildren(Type type) { return owner.GetComponentInChildren(type); }
 		public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() { return owner.GetComponentsInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) { return owner.GetComponentsInChildren<T>(includeInactive); }
 		public void SendMessage(string methodName) { owner.SendMessage(methodName); }
 	}
 
@@ -46,10 +45,8 @@ namespace UnityEngine
 			get { return _parent == null ? _localPosition : _parent.position + _localPosition; }
 			set { _localPosition = _parent == null ? value : value - _parent.position; }
 		}
-		public Transform parent { get { return _parent; } set { SetParent(value, true); } }
+		public Transform parent { get { return _parent; } }
 		public Transform root { get { Transform t = this; while (t._parent != null) t = t._parent; return t; } }
-		public int childCount { get { return _children.Count; } }
-		public Transform GetChild(int index) { return _children[index]; }
 
 		public void SetParent(Transform parent, bool worldPositionStays)
 		{
@@ -71,7 +68,6 @@ namespace UnityEngine
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite;
-		public Color color = Color.white;
 	}
 
 	public class MeshRenderer : Renderer { }
@@ -86,7 +82,7 @@ namespace UnityEngine
 
 	public class BoxCollider2D : Collider2D
 	{
-		public Vector2 size = Vector2.one;
+		public Vector2 size = new Vector2(1f, 1f);
 	}
 
 	public class AudioSource : Behaviour
@@ -99,7 +95,6 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public bool orthographic = true;
 		public float orthographicSize = 5f;
 
 		public static Camera main
