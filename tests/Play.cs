@@ -59,6 +59,7 @@ static class Play
 
 	public static T Live<T>() where T : Object
 	{
-		return Object.FindObjectsOfType(typeof(T)).Length > 0 ? (T)Object.FindObjectsOfType(typeof(T))[0] : null;
+		Object[] live = Object.FindObjectsOfType(typeof(T));
+		return live.Length > 0 ? (T)live[0] : null;
 	}
 }
