@@ -48,8 +48,11 @@ public static class Program
 		{
 		case "click":
 			string name = Named(cmd[1]);
-			if(!Engine.Click(name, cmd.Length > 2 ? int.Parse(cmd[2]) - 1 : 0))
+			GameObject hit = Engine.Click(name, cmd.Length > 2 ? int.Parse(cmd[2]) - 1 : 0);
+			if(hit == null)
 				Console.WriteLine("! nothing to click named " + cmd[1]);
+			else if(hit.name != name)
+				Console.WriteLine("! " + cmd[1] + " is covered by " + hit.name);
 			break;
 		case "drag":
 			if(!Engine.Drag(cmd[1], new Vector3(float.Parse(cmd[2]), float.Parse(cmd[3]), 0)))

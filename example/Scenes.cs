@@ -83,6 +83,7 @@ public static class Scenes
 		MSlider slider = Sprite("Slider", null, 0, -2, 200, 40).AddComponent<MSlider>();
 		slider.fill = Sprite("fill", slider.transform, 0, 0, 200, 40).GetComponent<SpriteRenderer>();
 		slider.point = Sprite("point", slider.transform, 0, 0, 20, 40).GetComponent<SpriteRenderer>();
+		slider.DefaultValue = 0.5f;
 	}
 
 	public static void Levels()
@@ -168,10 +169,12 @@ public static class Scenes
 		if(label != null) label.SetValue(target, target.GetComponentInChildren<MLabel>());
 	}
 
-	// A popup template, kept out of the scene as a prefab: background, label and the three buttons.
+	// A popup template, kept out of the scene as a prefab in front of the board: background, label
+	// and the three buttons.
 	static GameObject Popup<T>(string name) where T : MPopup
 	{
 		GameObject go = Make(name, null, 0, 0);
+		go.transform.localPosition = new Vector3(0, 0, -1);
 		go.AddComponent<BoxCollider2D>();
 		T popup = go.AddComponent<T>();
 		popup.back = Sprite("PopupBack", go.transform, 0, 0, 400, 400).AddComponent<MSprite>();

@@ -5,7 +5,7 @@ using Xunit;
 public class FrameworkTests
 {
 	[Fact]
-	public void PauseStopsTimeAndResumeRunsIt()
+	public void PauseStopsTimeAndCoversTheBoardAndResumeRunsIt()
 	{
 		Play.Start("Game");
 		Play.Click("PauseBtn");
@@ -13,6 +13,10 @@ public class FrameworkTests
 		Assert.Equal("Pause", Play.Live<MPause>().label.text);
 		Assert.True(MApplication.instance.pause);
 		Assert.Equal(0f, Time.timeScale);
+		int rolls = Game.brosok;
+		Play.Click("but1");
+		Assert.Empty(GameObject.FindGameObjectsWithTag("kosti"));
+		Assert.Equal(rolls, Game.brosok);
 		Play.Click("ResumeBtn");
 		Assert.Null(Play.Live<MPause>());
 		Assert.False(MApplication.instance.pause);
@@ -151,6 +155,9 @@ public class FrameworkTests
 	{
 		Play.Start("Menu");
 		MSlider slider = Play.Live<MSlider>();
+		Assert.Equal(0.5f, slider.value);
+		Assert.Equal(100f, slider.fill.sprite.rect.width);
+		Assert.Equal(0f, slider.point.transform.localPosition.x, 4);
 		slider.value = 0.25f;
 		Assert.Equal(50f, slider.fill.sprite.rect.width);
 		Assert.Equal(-0.5f, slider.point.transform.localPosition.x, 4);

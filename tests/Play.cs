@@ -22,7 +22,7 @@ static class Play
 
 	public static void Click(string name, int index = 0)
 	{
-		Assert.True(Engine.Click(name, index), "nothing to click named " + name);
+		Assert.True(Engine.Click(name, index) != null, "nothing to click named " + name);
 		Engine.Frame();
 	}
 

@@ -35,11 +35,11 @@ public class MSlider : MUIComponent
 		fillWidth = fill.sprite.rect.width;
 		fillHeight = fill.sprite.rect.height;
 		
+		pointT = point.transform;
+		
 		// Only a positive DefaultValue is applied; the default -1 leaves the slider at 0.
 		if(DefaultValue > 0)
 			value = DefaultValue;
-			
-		pointT = point.transform;
 	}
 	
 	public float value

@@ -52,19 +52,31 @@ namespace UnityEngine
 			Input.frameKey = KeyCode.None;
 		}
 
-		public static bool Click(string name, int index = 0)
+		// A tap at the named object's position: the enabled box there nearest the camera (smallest z)
+		// takes it, the named object at equal depth. Returns the object that took it, or null.
+		public static GameObject Click(string name, int index = 0)
 		{
 			foreach (GameObject go in objects.ToArray())
 			{
 				if (!go.live || go.name != name || !go.activeInHierarchy) continue;
 				Collider2D col = go.GetComponent<Collider2D>();
 				if (col == null || !col.enabled || index-- > 0) continue;
-				MonoBehaviour[] mbs = Behaviours(go);
+				GameObject hit = go;
+				Vector3 p = go.transform.position;
+				foreach (GameObject o in objects)
+				{
+					BoxCollider2D box = o.live && o.activeInHierarchy ? o.GetComponent<BoxCollider2D>() : null;
+					if (box == null || !box.enabled) continue;
+					Vector3 c = o.transform.position, s = o.transform.localScale;
+					if (c.z < hit.transform.position.z && Math.Abs(p.x - c.x) <= box.size.x * s.x / 2 && Math.Abs(p.y - c.y) <= box.size.y * s.y / 2)
+						hit = o;
+				}
+				MonoBehaviour[] mbs = Behaviours(hit);
 				foreach (MonoBehaviour mb in mbs) Send(mb, "OnMouseDown");
 				foreach (MonoBehaviour mb in mbs) Send(mb, "OnMouseUp");
-				return true;
+				return hit;
 			}
-			return false;
+			return null;
 		}
 
 		public static bool Drag(string name, Vector3 mousePosition)
