@@ -16,8 +16,8 @@ public class FullScreenBanner : MonoBehaviour
 		// Any failure in the Java call, including running off Android, is caught and stored in msg
 		// instead of propagating.
 		try{
-			AndroidJavaObject wnd=new AndroidJavaObject("com.am.unity.Events");
-			wnd.CallStatic("showInterstitial");
+			using (AndroidJavaObject wnd=new AndroidJavaObject("com.am.unity.Events"))
+				wnd.CallStatic("showInterstitial");
 			msg = "Success!";
 		} catch (System.Exception e) {
 			msg = e.Message;

@@ -316,14 +316,15 @@ public class Game : MScene {
 		// Блокирование компонентов
 		for (int k = 0; k < pl1.Length; k++)
 		{
-            // k runs to pl1.Length and indexes mas_play1_1, mas_play2_1, l1 and l2, so all must be
-            // at least that long. Colliders are only switched off here, for slots not holding 1.
-            // The enabled check skips the write when the collider is already off.
-            if (mas_play1_1[k] != 1 && l1[k].GetComponent<BoxCollider2D>().enabled) // исключение ложного нажатия за пределами видимости
+            // k runs to pl1.Length and indexes l1 and l2, so both must be at least that long. Every
+            // collider is switched off here; the dice and cell scripts switch open slots back on,
+            // so a slot holding 1 takes no more taps. The enabled check skips the write when the
+            // collider is already off.
+            if (l1[k].GetComponent<BoxCollider2D>().enabled) // исключение ложного нажатия за пределами видимости
                 l1[k].GetComponent<BoxCollider2D>().enabled = false;
 
 
-            if (mas_play2_1[k] != 1 && l2[k].GetComponent<BoxCollider2D>().enabled) // исключение ложного нажатия за пределами видимости
+            if (l2[k].GetComponent<BoxCollider2D>().enabled) // исключение ложного нажатия за пределами видимости
                 l2[k].GetComponent<BoxCollider2D>().enabled = false;
 		}
       

@@ -35,8 +35,8 @@ public class Tap_save2 : MonoBehaviour {
 		// Four or five of a kind also pass, since the test is >= 3. The slot must be open (0).
 		if ((Game.k1 >= 3 || Game.k2 >= 3 || Game.k3 >= 3 || Game.k4 >= 3 || Game.k5 >= 3 || Game.k6 >= 3) && Game.mas_play1_1[6] == 0) {
 				// For example, Game.source = 11 shows and adds 20.
-				Game.pl1[6].GetComponent<TextMesh>().text = "" + (9+Game.source);
-				Game.summa_pl1 += 9+Game.source;
+				Game.pl1[6].GetComponent<TextMesh>().text = "" + Game.source;
+				Game.summa_pl1 += Game.source;
 				Game.pl1[6].GetComponent<TextMesh>().color = Color.black;
 				Game.mas_play1_1[6] = 1;
 				for (int i = 0; i < Game.pl1.Length; i++) {

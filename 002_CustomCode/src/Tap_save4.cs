@@ -40,13 +40,13 @@ public class Tap_save4 : MonoBehaviour {
 		// != 0 terms cannot change the result once the == 1 tests hold.
 		if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
 			flag = true;
-		} else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k6 !=0 && Game.mas_play1_1[10] == 0) {
+		} else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
 			flag = true;
-		} else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
+		} else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k4 !=0 && Game.mas_play1_1[10] == 0) {
 			flag = true;
-		} else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
+		} else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k3 !=0 && Game.mas_play1_1[10] == 0) {
 			flag = true;
-		} else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
+		} else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k2 !=0 && Game.mas_play1_1[10] == 0) {
 			flag = true;
 		} else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
 			flag = true;

@@ -37,25 +37,25 @@ public class Tap_save6 : MonoBehaviour {
 		// Ten branches check ten chosen sets of four faces, each needing a count of exactly 1. A
 		// face shown twice gives a count of 2 and fails, so a roll such as 1,2,3,4,4 scores 0
 		// here.
-		if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0) {
+		if (Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0) {
 			flag = true;
-		}else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k1 !=0 && Game.mas_play1_1[9] == 0) {
+		}else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k4 !=0 && Game.mas_play1_1[9] == 0) {
 			flag = true;
-		}else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k6 == 1 && Game.k1 !=0 && Game.mas_play1_1[9] == 0) {
+		}else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k6 == 1 && Game.k4 !=0 && Game.mas_play1_1[9] == 0) {
 			flag = true;
-		}else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k1 !=0 && Game.mas_play1_1[9] == 0) {
+		}else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k3 !=0 && Game.mas_play1_1[9] == 0) {
 			flag = true;
-		}else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k1 !=0 && Game.mas_play1_1[9] == 0) {
+		}else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k3 !=0 && Game.mas_play1_1[9] == 0) {
 			flag = true;
-		}else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k1 !=0 && Game.mas_play1_1[9] == 0) {
+		}else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k2 !=0 && Game.mas_play1_1[9] == 0) {
 			flag = true;
-		}else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k1 !=0 && Game.mas_play1_1[9] == 0) {
+		}else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k2 !=0 && Game.mas_play1_1[9] == 0) {
 			flag = true;
-		}else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k2 !=0 && Game.mas_play1_1[9] == 0) {
+		}else if (Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k5 >= 1 && Game.k2 !=0 && Game.mas_play1_1[9] == 0) {
 			flag = true;
-		}else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k2 !=0 && Game.mas_play1_1[9] == 0) {
+		}else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k5 !=0 && Game.mas_play1_1[9] == 0) {
 			flag = true;
-		}else if (Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k3 !=0 && Game.mas_play1_1[9] == 0) {
+		}else if (Game.k3 >= 1 && Game.k4 >= 1 && Game.k5 >= 1 && Game.k6 >= 1 && Game.k3 !=0 && Game.mas_play1_1[9] == 0) {
 			flag = true;
 		}
 

@@ -28,8 +28,9 @@ public GameObject t11;
 	}
 	void OnMouseUp(){
 
-		// 100 points only if row 11 is already claimed and row 13 is still open.
-		if(Game.mas_play1_1[11]==1 && Game.mas_play1_1[13]==0){
+		// 100 points only if row 11 is already claimed, row 13 is still open and five of a kind is
+		// held again.
+		if(Game.mas_play1_1[11]==1 && Game.mas_play1_1[13]==0 && (Game.k1>=5 || Game.k2>=5 || Game.k3>=5 || Game.k4>=5 || Game.k5>=5 || Game.k6>=5)){
 			Game.pl1[13].GetComponent<TextMesh>().text=""+100;
 			Game.summa_pl1+=100;
 			Game.pl1[13].GetComponent<TextMesh>().color = Color.black;

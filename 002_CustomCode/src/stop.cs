@@ -35,11 +35,11 @@ public class stop : MonoBehaviour
                     Game.l1[6].GetComponent<BoxCollider2D>().enabled = true;
                 }
                 // This shows the held sum plus 9, so a held 4,4,4 (sum 12) shows 21.
-                Game.pl1[6].GetComponent<TextMesh>().text = "" + (9 + Game.source);
+                Game.pl1[6].GetComponent<TextMesh>().text = "" + Game.source;
                 // Several blocks write the shared "source" label in one frame, and the last
                 // matching block wins. The upper-section blocks at the end write Game.source back
                 // whenever their face is held.
-                GameObject.Find("source").GetComponent<TextMesh>().text = "" + (9 + Game.source);
+                GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
             }
         }
         else
@@ -131,7 +131,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
             }
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k6 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k5 != 0)
         {
             if (Game.mas_play1_1[10] == 0)
             {
@@ -143,7 +143,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
             }
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k4 != 0)
         {
             if (Game.mas_play1_1[10] == 0)
             {
@@ -155,7 +155,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
             }
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k3 != 0)
         {
             if (Game.mas_play1_1[10] == 0)
             {
@@ -167,7 +167,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
             }
         }
-        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 != 0)
+        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k2 != 0)
         {
             if (Game.mas_play1_1[10] == 0)
             {
@@ -224,7 +224,7 @@ public class stop : MonoBehaviour
         // Slot 9 shows 30 when four listed faces are each held exactly once. The first branch that
         // matches wins, and all of them give the same value. A doubled face in the set, as in
         // 1,2,2,3,4, fails because its count is 2.
-        if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k1 != 0)
+        if (Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k1 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -236,7 +236,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
             }
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k1 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k4 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -248,7 +248,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
             }
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k6 == 1 && Game.k1 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k6 == 1 && Game.k4 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -260,7 +260,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
             }
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k1 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k3 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -272,7 +272,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
             }
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k1 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k3 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -284,7 +284,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
             }
         }
-        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k1 != 0)
+        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k2 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -296,7 +296,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
             }
         }
-        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k1 != 0)
+        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k2 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -308,7 +308,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
             }
         }
-        else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k2 != 0)
+        else if (Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k5 >= 1 && Game.k2 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -320,7 +320,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
             }
         }
-        else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k2 != 0)
+        else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k5 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -332,7 +332,7 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
             }
         }
-        else if (Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k3 != 0)
+        else if (Game.k3 >= 1 && Game.k4 >= 1 && Game.k5 >= 1 && Game.k6 >= 1 && Game.k3 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -545,6 +545,7 @@ public class stop : MonoBehaviour
                             Game.source--;
                             Game.k1--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 1)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n11--;
                             break;
@@ -552,6 +553,7 @@ public class stop : MonoBehaviour
                             Game.source -= 2;
                             Game.k2--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 2)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n22--;
                             break;
@@ -559,6 +561,7 @@ public class stop : MonoBehaviour
                             Game.source -= 3;
                             Game.k3--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 3)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n33--;
                             break;
@@ -566,6 +569,7 @@ public class stop : MonoBehaviour
                             Game.source -= 4;
                             Game.k4--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 4)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n44--;
                             break;
@@ -573,6 +577,7 @@ public class stop : MonoBehaviour
                             Game.source -= 5;
                             Game.k5--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 5)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n55--;
                             break;
@@ -580,6 +585,7 @@ public class stop : MonoBehaviour
                             Game.source -= 6;
                             Game.k6--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 6)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n66--;
                             break;

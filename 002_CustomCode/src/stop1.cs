@@ -44,10 +44,10 @@ public class stop1 : MonoBehaviour
                 
                 // Shows 9 more than the running total when any face appears at least three times.
                 // For example, with a total of 17 it shows 26.
-                Game.pl1[6].GetComponent<TextMesh>().text = "" + (9 + Game.source);
+                Game.pl1[6].GetComponent<TextMesh>().text = "" + Game.source;
                 // The "source" label is written by several blocks in turn within one frame, so the
                 // last matching block in this method decides what it shows.
-                GameObject.Find("source").GetComponent<TextMesh>().text = "" + (9 + Game.source);
+                GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
                 
             }
         }
@@ -161,7 +161,7 @@ public class stop1 : MonoBehaviour
             }
 
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k6 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k5 != 0)
         {
             if (Game.mas_play1_1[10] == 0)
             {
@@ -175,7 +175,7 @@ public class stop1 : MonoBehaviour
             }
 
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k4 != 0)
         {
             if (Game.mas_play1_1[10] == 0)
             {
@@ -189,7 +189,7 @@ public class stop1 : MonoBehaviour
             }
 
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k3 != 0)
         {
             if (Game.mas_play1_1[10] == 0)
             {
@@ -203,7 +203,7 @@ public class stop1 : MonoBehaviour
             }
 
         }
-        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 != 0)
+        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k2 != 0)
         {
             if (Game.mas_play1_1[10] == 0)
             {
@@ -277,7 +277,7 @@ public class stop1 : MonoBehaviour
         }
         // Four different faces, each exactly once, preview 30. Each branch is one choice of four
         // faces out of six. A face counted twice fails the "== 1" test for that face.
-        if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k1 != 0)
+        if (Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k1 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -291,7 +291,7 @@ public class stop1 : MonoBehaviour
             }
 
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k1 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k4 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -305,7 +305,7 @@ public class stop1 : MonoBehaviour
             }
 
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k6 == 1 && Game.k1 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k6 == 1 && Game.k4 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -319,7 +319,7 @@ public class stop1 : MonoBehaviour
             }
 
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k1 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k3 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -333,7 +333,7 @@ public class stop1 : MonoBehaviour
             }
 
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k1 != 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k3 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -347,7 +347,7 @@ public class stop1 : MonoBehaviour
             }
 
         }
-        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k1 != 0)
+        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k2 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -361,7 +361,7 @@ public class stop1 : MonoBehaviour
             }
 
         }
-        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k1 != 0)
+        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k2 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -375,7 +375,7 @@ public class stop1 : MonoBehaviour
             }
 
         }
-        else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k2 != 0)
+        else if (Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k5 >= 1 && Game.k2 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -388,7 +388,7 @@ public class stop1 : MonoBehaviour
                 
             }
         }
-        else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k2 != 0)
+        else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k5 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -401,7 +401,7 @@ public class stop1 : MonoBehaviour
                 
             }
         }
-        else if (Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k3 != 0)
+        else if (Game.k3 >= 1 && Game.k4 >= 1 && Game.k5 >= 1 && Game.k6 >= 1 && Game.k3 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
             {
@@ -633,6 +633,7 @@ public class stop1 : MonoBehaviour
                                 Game.source = Game.source - 1;
                                 Game.k1--;
                                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                                Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 1)] = Game.mas_play1[Game.index];
                                 Game.mas_play1[Game.index] = 0;
                                 Game.n11 = Game.n11 - 1;
                                 break;
@@ -642,6 +643,7 @@ public class stop1 : MonoBehaviour
                                 Game.source = Game.source - 2;
                                 Game.k2--;
                                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                                Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 2)] = Game.mas_play1[Game.index];
                                 Game.mas_play1[Game.index] = 0;
                                 Game.n22--;
                                 break;
@@ -651,6 +653,7 @@ public class stop1 : MonoBehaviour
                                 Game.source = Game.source - 3;
                                 Game.k3--;
                                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                                Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 3)] = Game.mas_play1[Game.index];
                                 Game.mas_play1[Game.index] = 0;
                                 Game.n33 = Game.n33 - 1;
                                 break;
@@ -660,6 +663,7 @@ public class stop1 : MonoBehaviour
                                 Game.source = Game.source - 4;
                                 Game.k4--;
                                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                                Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 4)] = Game.mas_play1[Game.index];
                                 Game.mas_play1[Game.index] = 0;
                                 Game.n44 = Game.n44 - 1;
                                 break;
@@ -669,6 +673,7 @@ public class stop1 : MonoBehaviour
                                 Game.source = Game.source - 5;
                                 Game.k5--;
                                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                                Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 5)] = Game.mas_play1[Game.index];
                                 Game.mas_play1[Game.index] = 0;
                                 Game.n55 = Game.n55 - 1;
                                 break;
@@ -678,6 +683,7 @@ public class stop1 : MonoBehaviour
                                 Game.source = Game.source - 6;
                                 Game.k6--;
                                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                                Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 6)] = Game.mas_play1[Game.index];
                                 Game.mas_play1[Game.index] = 0;
                                 Game.n66 = Game.n66 - 1;
                                 break;

@@ -48,8 +48,8 @@ public class stop1_ : MonoBehaviour
             if (Game.mas_play2_1[6] == 0)
             {
                 // The three-of-a-kind preview adds 9 to the running total. A total of 12 shows 21.
-                Game.pl2[6].GetComponent<TextMesh>().text = "" + (9 + Game.source2);
-                GameObject.Find("source").GetComponent<TextMesh>().text = "" + (9 + Game.source2);
+                Game.pl2[6].GetComponent<TextMesh>().text = "" + Game.source2;
+                GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
                 // In every branch, an open box keeps its collider on so it stays clickable, even
                 // when the current dice do not qualify for it.
                 if (!Game.l2[6].GetComponent<BoxCollider2D>().enabled)
@@ -151,7 +151,7 @@ public class stop1_ : MonoBehaviour
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k66 != 0 && Game.mas_play2_1[10] == 0)
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
@@ -160,7 +160,7 @@ public class stop1_ : MonoBehaviour
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k44 != 0 && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
@@ -169,7 +169,7 @@ public class stop1_ : MonoBehaviour
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k33 != 0 && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
@@ -178,7 +178,7 @@ public class stop1_ : MonoBehaviour
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
+        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k22 != 0 && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
@@ -236,7 +236,7 @@ public class stop1_ : MonoBehaviour
 
         // Four-face straight: four listed faces each counted exactly once. With five dice, a fifth
         // die that repeats a listed face makes that count 2, so that branch fails.
-        if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        if (Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -245,7 +245,7 @@ public class stop1_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k44 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -254,7 +254,7 @@ public class stop1_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k66 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k66 == 1 && Game.k44 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -263,7 +263,7 @@ public class stop1_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -272,13 +272,13 @@ public class stop1_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
         {
             // This branch writes the preview but leaves the collider as it is.
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
         }
-        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -287,7 +287,7 @@ public class stop1_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -296,7 +296,7 @@ public class stop1_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k55 >= 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -305,7 +305,7 @@ public class stop1_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -314,7 +314,7 @@ public class stop1_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k33 >= 1 && Game.k44 >= 1 && Game.k55 >= 1 && Game.k66 >= 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -524,6 +524,7 @@ public class stop1_ : MonoBehaviour
                             Game.source2--;
                             Game.k11--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 1)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n111--;
                             break;
@@ -532,6 +533,7 @@ public class stop1_ : MonoBehaviour
                             Game.source2 -= 2;
                             Game.k22--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 2)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n222--;
                             break;
@@ -540,6 +542,7 @@ public class stop1_ : MonoBehaviour
                             Game.source2 -= 3;
                             Game.k33--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 3)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n333--;
                             break;
@@ -548,6 +551,7 @@ public class stop1_ : MonoBehaviour
                             Game.source2 -= 4;
                             Game.k44--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 4)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n444--;
                             break;
@@ -556,6 +560,7 @@ public class stop1_ : MonoBehaviour
                             Game.source2 -= 5;
                             Game.k55--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 5)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n555--;
                             break;
@@ -564,6 +569,7 @@ public class stop1_ : MonoBehaviour
                             Game.source2 -= 6;
                             Game.k66--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 6)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n666--;
                             break;

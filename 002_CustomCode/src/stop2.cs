@@ -42,8 +42,8 @@ public class stop2 : MonoBehaviour {
 		{ 
 			if(Game.mas_play1_1[6]==0) {
 				if(!Game.l1[6].GetComponent<BoxCollider2D>().enabled)  { Game.l1[6].GetComponent<BoxCollider2D>().enabled = true; }
-				Game.pl1[6].GetComponent<TextMesh>().text=""+(9+Game.source);
-				GameObject.Find("source").GetComponent<TextMesh>().text= ""+(9+Game.source);
+				Game.pl1[6].GetComponent<TextMesh>().text=""+Game.source;
+				GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source;
 			}
 		}
 		else {
@@ -98,19 +98,19 @@ public class stop2 : MonoBehaviour {
 			if(!Game.l1[10].GetComponent<BoxCollider2D>().enabled)  { Game.l1[10].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[10].GetComponent<TextMesh>().text=""+40; GameObject.Find("source").GetComponent<TextMesh>().text= ""+40;
 		}
-		else if((Game.k1==1 && Game.k2==1 && Game.k3==1 && Game.k4==1 && Game.k6==1 &&  Game.k6!=0)  && Game.mas_play1_1[10]==0) {   
+		else if((Game.k1==1 && Game.k2==1 && Game.k3==1 && Game.k4==1 && Game.k6==1 &&  Game.k5!=0)  && Game.mas_play1_1[10]==0) {   
 			if(!Game.l1[10].GetComponent<BoxCollider2D>().enabled)  { Game.l1[10].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[10].GetComponent<TextMesh>().text=""+40; GameObject.Find("source").GetComponent<TextMesh>().text= ""+40;
 		}
-		else if((Game.k1==1 && Game.k2==1 && Game.k3==1 && Game.k5==1 && Game.k6==1 && Game.k5!=0)  && Game.mas_play1_1[10]==0) {   
+		else if((Game.k1==1 && Game.k2==1 && Game.k3==1 && Game.k5==1 && Game.k6==1 && Game.k4!=0)  && Game.mas_play1_1[10]==0) {   
 			if(!Game.l1[10].GetComponent<BoxCollider2D>().enabled)  { Game.l1[10].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[10].GetComponent<TextMesh>().text=""+40; GameObject.Find("source").GetComponent<TextMesh>().text= ""+40;
 		}
-		else if((Game.k1==1 && Game.k2==1 && Game.k4==1 && Game.k5==1 && Game.k6==1 && Game.k5!=0)  && Game.mas_play1_1[10]==0) {   
+		else if((Game.k1==1 && Game.k2==1 && Game.k4==1 && Game.k5==1 && Game.k6==1 && Game.k3!=0)  && Game.mas_play1_1[10]==0) {   
 			if(!Game.l1[10].GetComponent<BoxCollider2D>().enabled)  { Game.l1[10].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[10].GetComponent<TextMesh>().text=""+40; GameObject.Find("source").GetComponent<TextMesh>().text= ""+40;
 		}
-		else if((Game.k1==1 && Game.k3==1 && Game.k4==1 && Game.k5==1 && Game.k6==1 && Game.k5!=0)  && Game.mas_play1_1[10]==0) {   
+		else if((Game.k1==1 && Game.k3==1 && Game.k4==1 && Game.k5==1 && Game.k6==1 && Game.k2!=0)  && Game.mas_play1_1[10]==0) {   
 			if(!Game.l1[10].GetComponent<BoxCollider2D>().enabled)  { Game.l1[10].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[10].GetComponent<TextMesh>().text=""+40; GameObject.Find("source").GetComponent<TextMesh>().text= ""+40;
 		}
@@ -145,43 +145,43 @@ public class stop2 : MonoBehaviour {
 
 		// Four different faces each held exactly once give 30. Each branch names one set of four
 		// faces.
-		if((Game.k1==1 && Game.k2==1 && Game.k3==1 && Game.k4==1 &&  Game.k1!=0)  && Game.mas_play1_1[9]==0) {   
+		if((Game.k1>=1 && Game.k2>=1 && Game.k3>=1 && Game.k4>=1 &&  Game.k1!=0)  && Game.mas_play1_1[9]==0) {   
 			if(!Game.l1[9].GetComponent<BoxCollider2D>().enabled)  { Game.l1[9].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[9].GetComponent<TextMesh>().text=""+30; GameObject.Find("source").GetComponent<TextMesh>().text= ""+30;
 		}
-		else if((Game.k1==1 && Game.k2==1 && Game.k3==1 && Game.k5==1 &&  Game.k1!=0)  && Game.mas_play1_1[9]==0) {   
+		else if((Game.k1==1 && Game.k2==1 && Game.k3==1 && Game.k5==1 &&  Game.k4!=0)  && Game.mas_play1_1[9]==0) {   
 			if(!Game.l1[9].GetComponent<BoxCollider2D>().enabled)  { Game.l1[9].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[9].GetComponent<TextMesh>().text=""+30; GameObject.Find("source").GetComponent<TextMesh>().text= ""+30;
 		}
-		else if((Game.k1==1 && Game.k2==1 && Game.k3==1 && Game.k6==1 &&  Game.k1!=0)  && Game.mas_play1_1[9]==0) {   
+		else if((Game.k1==1 && Game.k2==1 && Game.k3==1 && Game.k6==1 &&  Game.k4!=0)  && Game.mas_play1_1[9]==0) {   
 			if(!Game.l1[9].GetComponent<BoxCollider2D>().enabled)  { Game.l1[9].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[9].GetComponent<TextMesh>().text=""+30; GameObject.Find("source").GetComponent<TextMesh>().text= ""+30;
 		}
-		else if((Game.k1==1 && Game.k2==1 && Game.k4==1 && Game.k5==1 &&  Game.k1!=0)  && Game.mas_play1_1[9]==0) {   
+		else if((Game.k1==1 && Game.k2==1 && Game.k4==1 && Game.k5==1 &&  Game.k3!=0)  && Game.mas_play1_1[9]==0) {   
 			if(!Game.l1[9].GetComponent<BoxCollider2D>().enabled)  { Game.l1[9].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[9].GetComponent<TextMesh>().text=""+30; GameObject.Find("source").GetComponent<TextMesh>().text= ""+30;
 		}
-		else if((Game.k1==1 && Game.k2==1 && Game.k4==1 && Game.k6==1 &&  Game.k1!=0)  && Game.mas_play1_1[9]==0) {   
+		else if((Game.k1==1 && Game.k2==1 && Game.k4==1 && Game.k6==1 &&  Game.k3!=0)  && Game.mas_play1_1[9]==0) {   
 			if(!Game.l1[9].GetComponent<BoxCollider2D>().enabled)  { Game.l1[9].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[9].GetComponent<TextMesh>().text=""+30; GameObject.Find("source").GetComponent<TextMesh>().text= ""+30;
 		}
-		else if((Game.k1==1 && Game.k3==1 && Game.k4==1 && Game.k5==1 &&  Game.k1!=0)  && Game.mas_play1_1[9]==0) {   
+		else if((Game.k1==1 && Game.k3==1 && Game.k4==1 && Game.k5==1 &&  Game.k2!=0)  && Game.mas_play1_1[9]==0) {   
 			if(!Game.l1[9].GetComponent<BoxCollider2D>().enabled)  { Game.l1[9].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[9].GetComponent<TextMesh>().text=""+30; GameObject.Find("source").GetComponent<TextMesh>().text= ""+30;
 		}
-		else if((Game.k1==1 && Game.k3==1 && Game.k4==1 && Game.k6==1 &&  Game.k1!=0)  && Game.mas_play1_1[9]==0) {   
+		else if((Game.k1==1 && Game.k3==1 && Game.k4==1 && Game.k6==1 &&  Game.k2!=0)  && Game.mas_play1_1[9]==0) {   
 			if(!Game.l1[9].GetComponent<BoxCollider2D>().enabled)  { Game.l1[9].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[9].GetComponent<TextMesh>().text=""+30; GameObject.Find("source").GetComponent<TextMesh>().text= ""+30;
 		}
-		else if((Game.k2==1 && Game.k3==1 && Game.k4==1 && Game.k5==1 &&  Game.k2!=0)  && Game.mas_play1_1[9]==0) {   
+		else if((Game.k2>=1 && Game.k3>=1 && Game.k4>=1 && Game.k5>=1 &&  Game.k2!=0)  && Game.mas_play1_1[9]==0) {   
 			if(!Game.l1[9].GetComponent<BoxCollider2D>().enabled)  { Game.l1[9].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[9].GetComponent<TextMesh>().text=""+30; GameObject.Find("source").GetComponent<TextMesh>().text= ""+30;
 		}
-		else if((Game.k2==1 && Game.k3==1 && Game.k4==1 && Game.k6==1 &&  Game.k2!=0)  && Game.mas_play1_1[9]==0) {   
+		else if((Game.k2==1 && Game.k3==1 && Game.k4==1 && Game.k6==1 &&  Game.k5!=0)  && Game.mas_play1_1[9]==0) {   
 			if(!Game.l1[9].GetComponent<BoxCollider2D>().enabled)  { Game.l1[9].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[9].GetComponent<TextMesh>().text=""+30; GameObject.Find("source").GetComponent<TextMesh>().text= ""+30;
 		}
-		else if((Game.k3==1 && Game.k4==1 && Game.k5==1 && Game.k6==1 &&  Game.k3!=0)  && Game.mas_play1_1[9]==0) {   
+		else if((Game.k3>=1 && Game.k4>=1 && Game.k5>=1 && Game.k6>=1 &&  Game.k3!=0)  && Game.mas_play1_1[9]==0) {   
 			if(!Game.l1[9].GetComponent<BoxCollider2D>().enabled)  { Game.l1[9].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[9].GetComponent<TextMesh>().text=""+30; GameObject.Find("source").GetComponent<TextMesh>().text= ""+30;
 		}
@@ -198,36 +198,42 @@ public class stop2 : MonoBehaviour {
 			if(Game.n11 != 0) { 
 				Game.pl1[0].GetComponent<TextMesh>().text=""+Game.n11; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; 
 			}
+			else { Game.pl1[0].GetComponent<TextMesh>().text=""; }
 			if(!Game.l1[0].GetComponent<BoxCollider2D>().enabled)  { Game.l1[0].GetComponent<BoxCollider2D>().enabled = true; }
 		}
 		if(Game.mas_play1_1[1]==0) {
 			if(Game.n22 != 0) { 
 				Game.pl1[1].GetComponent<TextMesh>().text=""+Game.n22*2; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; 
 			}
+			else { Game.pl1[1].GetComponent<TextMesh>().text=""; }
 			if(!Game.l1[1].GetComponent<BoxCollider2D>().enabled)  { Game.l1[1].GetComponent<BoxCollider2D>().enabled = true; }
 		}
 		if(Game.mas_play1_1[2]==0) {
 			if(Game.n33 != 0) { 
 				Game.pl1[2].GetComponent<TextMesh>().text=""+Game.n33*3; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; 
 			}
+			else { Game.pl1[2].GetComponent<TextMesh>().text=""; }
 			if(!Game.l1[2].GetComponent<BoxCollider2D>().enabled)  { Game.l1[2].GetComponent<BoxCollider2D>().enabled = true; }
 		}
 		if(Game.mas_play1_1[3]==0) {
 			if(Game.n44 != 0) { 
 				Game.pl1[3].GetComponent<TextMesh>().text=""+Game.n44*4; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; 
 			}
+			else { Game.pl1[3].GetComponent<TextMesh>().text=""; }
 			if(!Game.l1[3].GetComponent<BoxCollider2D>().enabled)  { Game.l1[3].GetComponent<BoxCollider2D>().enabled = true; }
 		}
 		if(Game.mas_play1_1[4]==0) {
 			if(Game.n55 != 0) { 
 				Game.pl1[4].GetComponent<TextMesh>().text=""+Game.n55*5; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; 
 			}
+			else { Game.pl1[4].GetComponent<TextMesh>().text=""; }
 			if(!Game.l1[4].GetComponent<BoxCollider2D>().enabled)  { Game.l1[4].GetComponent<BoxCollider2D>().enabled = true; }
 		}
 		if(Game.mas_play1_1[5]==0) {
 			if(Game.n66 != 0) { 
 				Game.pl1[5].GetComponent<TextMesh>().text=""+Game.n66*6; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; 
 			}
+			else { Game.pl1[5].GetComponent<TextMesh>().text=""; }
 			if(!Game.l1[5].GetComponent<BoxCollider2D>().enabled)  { Game.l1[5].GetComponent<BoxCollider2D>().enabled = true; }
 		}
 	}
@@ -279,12 +285,12 @@ public class stop2 : MonoBehaviour {
 					// Restores the position saved when this die was held.
 					gameObject.transform.localPosition = p1;
 					switch(gameObject.GetComponent<SpriteRenderer>().sprite.name) {
-					case "dice1":  Game.source--;  Game.k1--; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; Game.mas_play1[Game.index]=0;  Game.n11--; break;
-					case "dice2":  Game.source-=2;  Game.k2--; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; Game.mas_play1[Game.index]=0;  Game.n22--; break;
-					case "dice3":  Game.source-=3;  Game.k3--; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; Game.mas_play1[Game.index]=0;  Game.n33--; break;
-					case "dice4":  Game.source-=4;  Game.k4--; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; Game.mas_play1[Game.index]=0;  Game.n44--; break;
-					case "dice5":  Game.source-=5;  Game.k5--; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; Game.mas_play1[Game.index]=0;  Game.n55--; break;
-					case "dice6":  Game.source-=6;  Game.k6--; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; Game.mas_play1[Game.index]=0;  Game.n66--; break;
+					case "dice1":  Game.source--;  Game.k1--; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 1)]=Game.mas_play1[Game.index]; Game.mas_play1[Game.index]=0;  Game.n11--; break;
+					case "dice2":  Game.source-=2;  Game.k2--; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 2)]=Game.mas_play1[Game.index]; Game.mas_play1[Game.index]=0;  Game.n22--; break;
+					case "dice3":  Game.source-=3;  Game.k3--; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 3)]=Game.mas_play1[Game.index]; Game.mas_play1[Game.index]=0;  Game.n33--; break;
+					case "dice4":  Game.source-=4;  Game.k4--; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 4)]=Game.mas_play1[Game.index]; Game.mas_play1[Game.index]=0;  Game.n44--; break;
+					case "dice5":  Game.source-=5;  Game.k5--; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 5)]=Game.mas_play1[Game.index]; Game.mas_play1[Game.index]=0;  Game.n55--; break;
+					case "dice6":  Game.source-=6;  Game.k6--; GameObject.Find("source").GetComponent<TextMesh>().text= ""+Game.source; Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 6)]=Game.mas_play1[Game.index]; Game.mas_play1[Game.index]=0;  Game.n66--; break;
 					default: break;
 					}
 				}

@@ -38,8 +38,8 @@ public class stop2_ : MonoBehaviour
             if (Game.mas_play2_1[6] == 0)
             {
                 // With faces 3,3,3,5,5 set aside, source2 is 19, so this cell shows 28.
-                Game.pl2[6].GetComponent<TextMesh>().text = "" + (Game.source2 + 9);
-                GameObject.Find("source").GetComponent<TextMesh>().text = "" + (Game.source2 + 9);
+                Game.pl2[6].GetComponent<TextMesh>().text = "" + Game.source2;
+                GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
                 if (!Game.l2[6].GetComponent<BoxCollider2D>().enabled)
                 {
                     Game.l2[6].GetComponent<BoxCollider2D>().enabled = true;
@@ -127,7 +127,7 @@ public class stop2_ : MonoBehaviour
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1) && Game.k66 != 0 && Game.mas_play2_1[10] == 0)
+        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1) && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + (40);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (40);
@@ -136,7 +136,7 @@ public class stop2_ : MonoBehaviour
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k66 == 1) && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
+        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k66 == 1) && Game.k44 != 0 && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + (40);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (40);
@@ -145,7 +145,7 @@ public class stop2_ : MonoBehaviour
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1) && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
+        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1) && Game.k33 != 0 && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + (40);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (40);
@@ -154,7 +154,7 @@ public class stop2_ : MonoBehaviour
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if ((Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1) && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
+        else if ((Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1) && Game.k22 != 0 && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + (40);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (40);
@@ -208,7 +208,7 @@ public class stop2_ : MonoBehaviour
         }
         // Each branch needs exactly one die on each of the four faces it names. The first branch
         // that matches wins, and every branch gives 30.
-        if ((Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k11 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
+        if ((Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
@@ -217,7 +217,7 @@ public class stop2_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k11 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
+        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k44 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
@@ -226,7 +226,7 @@ public class stop2_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k66 == 1 && Game.k11 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
+        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k66 == 1 && Game.k44 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
@@ -235,7 +235,7 @@ public class stop2_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k11 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
+        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k33 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
@@ -244,21 +244,12 @@ public class stop2_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k11 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
+        else if ((Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k33 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
         }
-        else if ((Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k11 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
-        {
-            Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
-            GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
-            if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
-            {
-                Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
-            }
-        }
-        else if ((Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k11 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
+        else if ((Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k22 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
@@ -267,7 +258,7 @@ public class stop2_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if ((Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k22 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
+        else if ((Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k22 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
@@ -276,7 +267,7 @@ public class stop2_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if ((Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k22 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
+        else if ((Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k55 >= 1 && Game.k22 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
@@ -285,7 +276,16 @@ public class stop2_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if ((Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k33 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
+        else if ((Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k55 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
+        {
+            Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
+            GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
+            if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
+            {
+                Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
+            }
+        }
+        else if ((Game.k33 >= 1 && Game.k44 >= 1 && Game.k55 >= 1 && Game.k66 >= 1 && Game.k33 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
@@ -477,36 +477,42 @@ public class stop2_ : MonoBehaviour
                         case "dice1":
                             Game.source2 -= 1; Game.k11 -= 1;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (Game.source2);
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 1)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n111 -= 1;
                             break;
                         case "dice2":
                             Game.source2 -= 2; Game.k22 -= 1;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (Game.source2);
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 2)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n222 -= 1;
                             break;
                         case "dice3":
                             Game.source2 -= 3; Game.k33 -= 1;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (Game.source2);
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 3)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n333 -= 1;
                             break;
                         case "dice4":
                             Game.source2 -= 4; Game.k44 -= 1;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (Game.source2);
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 4)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n444 -= 1;
                             break;
                         case "dice5":
                             Game.source2 -= 5; Game.k55 -= 1;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (Game.source2);
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 5)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n555 -= 1;
                             break;
                         case "dice6":
                             Game.source2 -= 6; Game.k66 -= 1;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (Game.source2);
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 6)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n666 -= 1;
                             break;

@@ -45,13 +45,13 @@ public class stop3 : MonoBehaviour
                     Game.l1[6].GetComponent<BoxCollider2D>().enabled = true;
                 }
                 // The label shows the running sum plus 9. For example, a source of 12 shows 21.
-                Game.pl1[6].GetComponent<TextMesh>().text = "" + (09 + Game.source);
+                Game.pl1[6].GetComponent<TextMesh>().text = "" + Game.source;
               
        
 
                 // Several blocks write the "source" text in the same frame, so the last block that
                 // fires decides what is shown. The per-face blocks at the end run after these.
-                GameObject.Find("source").GetComponent<TextMesh>().text =""+ (09 + Game.source);
+                GameObject.Find("source").GetComponent<TextMesh>().text =""+ Game.source;
             }
         }
         else
@@ -170,7 +170,7 @@ public class stop3 : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + (40);
             
         }
-        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6==1 &&  Game.k6 != 0 && Game.mas_play1_1[10] == 0)) {
+        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6==1 &&  Game.k5 != 0 && Game.mas_play1_1[10] == 0)) {
         if (Game.l1[10].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[10].GetComponent<BoxCollider2D>().enabled = true;
@@ -182,7 +182,7 @@ public class stop3 : MonoBehaviour
 
         GameObject.Find("source").GetComponent<TextMesh>().text = "" + (40);
         }
-        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 != 0 && Game.mas_play1_1[10] == 0)) {
+        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k4 != 0 && Game.mas_play1_1[10] == 0)) {
         if (Game.l1[10].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[10].GetComponent<BoxCollider2D>().enabled = true;
@@ -194,7 +194,7 @@ public class stop3 : MonoBehaviour
 
         GameObject.Find("source").GetComponent<TextMesh>().text = "" + (40);
         }
-        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 != 0 && Game.mas_play1_1[10] == 0)) {
+        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k3 != 0 && Game.mas_play1_1[10] == 0)) {
         if (Game.l1[10].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[10].GetComponent<BoxCollider2D>().enabled = true;
@@ -206,7 +206,7 @@ public class stop3 : MonoBehaviour
 
         GameObject.Find("source").GetComponent<TextMesh>().text = "" + (40);
         }
-        else if ((Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k5 != 0 && Game.mas_play1_1[10] == 0)) {
+        else if ((Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k2 != 0 && Game.mas_play1_1[10] == 0)) {
         if (Game.l1[10].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[10].GetComponent<BoxCollider2D>().enabled = true;
@@ -272,7 +272,7 @@ public class stop3 : MonoBehaviour
         // Small straight needs four consecutive faces with a count of exactly 1 each. A set like
         // 1,2,3,4 where 2 was picked twice fails this test, because its count is 2. Each branch
         // names one set of four faces; the first match sets 30.
-        if ((Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0))
+        if ((Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0))
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -286,7 +286,7 @@ public class stop3 : MonoBehaviour
 
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
         }
-        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0)) {
+        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k4 != 0 && Game.mas_play1_1[9] == 0)) {
         if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -298,7 +298,7 @@ public class stop3 : MonoBehaviour
 
         GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
         }
-        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k6 == 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0)) {
+        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k6 == 1 && Game.k4 != 0 && Game.mas_play1_1[9] == 0)) {
         if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -310,7 +310,7 @@ public class stop3 : MonoBehaviour
 
         GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
         }
-        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0)) {
+        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k3 != 0 && Game.mas_play1_1[9] == 0)) {
         if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -322,7 +322,7 @@ public class stop3 : MonoBehaviour
 
         GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
         }
-        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0)) {
+        else if ((Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k3 != 0 && Game.mas_play1_1[9] == 0)) {
         if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -334,7 +334,7 @@ public class stop3 : MonoBehaviour
 
         GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
         }
-        else if ((Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0)) {
+        else if ((Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k2 != 0 && Game.mas_play1_1[9] == 0)) {
         if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -346,7 +346,7 @@ public class stop3 : MonoBehaviour
 
         GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
         }
-        else if ((Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0)) {
+        else if ((Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k2 != 0 && Game.mas_play1_1[9] == 0)) {
         if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -358,7 +358,7 @@ public class stop3 : MonoBehaviour
 
         GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
         }
-        else if ((Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k2 != 0 && Game.mas_play1_1[9] == 0)) {
+        else if ((Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k5 >= 1 && Game.k2 != 0 && Game.mas_play1_1[9] == 0)) {
         if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -370,7 +370,7 @@ public class stop3 : MonoBehaviour
 
         GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
         }
-        else if ((Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k2 != 0 && Game.mas_play1_1[9] == 0)) {
+        else if ((Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k5 != 0 && Game.mas_play1_1[9] == 0)) {
         if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -382,7 +382,7 @@ public class stop3 : MonoBehaviour
 
         GameObject.Find("source").GetComponent<TextMesh>().text = "" + (30);
         }
-        else if ((Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && Game.k3 != 0 && Game.mas_play1_1[9] == 0)) {
+        else if ((Game.k3 >= 1 && Game.k4 >= 1 && Game.k5 >= 1 && Game.k6 >= 1 && Game.k3 != 0 && Game.mas_play1_1[9] == 0)) {
         if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
         {
         Game.l1[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -601,6 +601,7 @@ public class stop3 : MonoBehaviour
                             Game.source = Game.source - 1;
                             Game.k1 = Game.k1 - 1;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;                        
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 1)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n11 = Game.n11 - 1;
                             break;
@@ -608,6 +609,7 @@ public class stop3 : MonoBehaviour
                             Game.source = Game.source - 2;
                             Game.k2 = Game.k2 - 1;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 2)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n22 = Game.n22 - 1;
                             break;
@@ -615,6 +617,7 @@ public class stop3 : MonoBehaviour
                             Game.source = Game.source - 3;
                             Game.k3 = Game.k3 - 1;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;                           
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 3)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n33 = Game.n33 - 1;
                             break;
@@ -622,6 +625,7 @@ public class stop3 : MonoBehaviour
                             Game.source = Game.source - 4;
                             Game.k4 = Game.k4 - 1;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;                           
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 4)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n44 = Game.n44 - 1;
                             break;
@@ -629,6 +633,7 @@ public class stop3 : MonoBehaviour
                             Game.source = Game.source - 5;
                             Game.k5 = Game.k5 - 1;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;                           
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 5)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n55 = Game.n55 - 1;
                             break;
@@ -636,6 +641,7 @@ public class stop3 : MonoBehaviour
                             Game.source = Game.source - 6;
                             Game.k6 = Game.k6 - 1;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;                           
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 6)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n66 = Game.n66 - 1;
                             break;

@@ -29,8 +29,8 @@ public class stop3_ : MonoBehaviour
         {
             if (Game.mas_play2_1[6] == 0)
             {
-                Game.pl2[6].GetComponent<TextMesh>().text = "" + (9 + Game.source2);
-                GameObject.Find("source").GetComponent<TextMesh>().text = "" + (9 + Game.source2);
+                Game.pl2[6].GetComponent<TextMesh>().text = "" + Game.source2;
+                GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
                 // Colliders are only ever switched on here, never off, so an unused slot stays
                 // clickable even when its combination is not present.
                 if (!Game.l2[6].GetComponent<BoxCollider2D>().enabled)
@@ -125,7 +125,7 @@ public class stop3_ : MonoBehaviour
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k66 != 0
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k55 != 0
             && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
@@ -135,7 +135,7 @@ public class stop3_ : MonoBehaviour
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k44 != 0
             && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
@@ -145,7 +145,7 @@ public class stop3_ : MonoBehaviour
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k33 != 0
             && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
@@ -155,7 +155,7 @@ public class stop3_ : MonoBehaviour
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0
+        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k22 != 0
             && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
@@ -213,7 +213,7 @@ public class stop3_ : MonoBehaviour
         // Small straight: four faces held once each. Each branch tests one set of four faces, and
         // slot 9 is worth 30. The first branch that matches wins, so the remaining checks are
         // skipped.
-        if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        if (Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -222,7 +222,7 @@ public class stop3_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k44 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -231,7 +231,7 @@ public class stop3_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k66 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k66 == 1 && Game.k44 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -240,7 +240,7 @@ public class stop3_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -249,21 +249,12 @@ public class stop3_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
         }
-        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
-        {
-            Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
-            GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
-            if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
-            {
-                Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
-            }
-        }
-        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -272,7 +263,7 @@ public class stop3_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -281,7 +272,7 @@ public class stop3_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k55 >= 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -290,7 +281,16 @@ public class stop3_ : MonoBehaviour
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
+        else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[9] == 0)
+        {
+            Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
+            GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
+            if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
+            {
+                Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
+            }
+        }
+        else if (Game.k33 >= 1 && Game.k44 >= 1 && Game.k55 >= 1 && Game.k66 >= 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
@@ -492,6 +492,7 @@ public class stop3_ : MonoBehaviour
                             Game.source2 -= 1;
                             Game.k11--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 1)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n111 -= 1;
                             break;
@@ -499,6 +500,7 @@ public class stop3_ : MonoBehaviour
                             Game.source2 -= 2;
                             Game.k22--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 2)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n222 -= 1;
                             break;
@@ -506,6 +508,7 @@ public class stop3_ : MonoBehaviour
                             Game.source2 -= 3;
                             Game.k33--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 3)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n333 -= 1;
                             break;
@@ -513,6 +516,7 @@ public class stop3_ : MonoBehaviour
                             Game.source2 -= 4;
                             Game.k44--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 4)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n444 -= 1;
                             break;
@@ -520,6 +524,7 @@ public class stop3_ : MonoBehaviour
                             Game.source2 -= 5;
                             Game.k55--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 5)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n555 -= 1;
                             break;
@@ -527,6 +532,7 @@ public class stop3_ : MonoBehaviour
                             Game.source2 -= 6;
                             Game.k66--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                            Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 6)] = Game.mas_play2[Game.index2];
                             Game.mas_play2[Game.index2] = 0;
                             Game.n666 -= 1;
                             break;

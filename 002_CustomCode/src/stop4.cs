@@ -32,8 +32,8 @@ public class stop4 : MonoBehaviour
             {
                 Game.l1[6].GetComponent<BoxCollider2D>().enabled = true;
             }
-            Game.pl1[6].GetComponent<TextMesh>().text = "" + (9 + Game.source);
-            GameObject.Find("source").GetComponent<TextMesh>().text = "" + (9 + Game.source);
+            Game.pl1[6].GetComponent<TextMesh>().text = "" + Game.source;
+            GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
         }
         else if (Game.mas_play1_1[6]==0 && Game.l1[6].GetComponent<BoxCollider2D>().enabled == false)
         {
@@ -107,7 +107,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[10].GetComponent<TextMesh>().text = "" + 40;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && (Game.k6 != 0) && Game.mas_play1_1[10] == 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && (Game.k5 != 0) && Game.mas_play1_1[10] == 0)
         {
             if (Game.l1[10].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -116,7 +116,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[10].GetComponent<TextMesh>().text = "" + 40;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k6 == 1 && (Game.k5!=0) && Game.mas_play1_1[10] == 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k6 == 1 && (Game.k4!=0) && Game.mas_play1_1[10] == 0)
         {
             if (Game.l1[10].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -125,7 +125,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[10].GetComponent<TextMesh>().text = "" + 40;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && (Game.k5!=0) && Game.mas_play1_1[10] == 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && (Game.k3!=0) && Game.mas_play1_1[10] == 0)
         {
             if (Game.l1[10].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -134,7 +134,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[10].GetComponent<TextMesh>().text = "" + 40;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
         }
-        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && (Game.k5!=0) && Game.mas_play1_1[10] == 0)
+        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && (Game.k2!=0) && Game.mas_play1_1[10] == 0)
         {
             if (Game.l1[10].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -174,7 +174,7 @@ public class stop4 : MonoBehaviour
         }
         // Small straight (row 9) scores 30 when four chosen faces each appear exactly once. The
         // branches are checked in order, and the first match wins.
-        if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && (Game.k1 != 0) && Game.mas_play1_1[9] == 0)
+        if (Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && (Game.k1 != 0) && Game.mas_play1_1[9] == 0)
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -183,7 +183,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && (Game.k1 != 0) && Game.mas_play1_1[9] == 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && (Game.k4 != 0) && Game.mas_play1_1[9] == 0)
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -192,7 +192,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k6 == 1 && (Game.k1 != 0) && Game.mas_play1_1[9] == 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k6 == 1 && (Game.k4 != 0) && Game.mas_play1_1[9] == 0)
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -201,7 +201,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && (Game.k1 != 0) && Game.mas_play1_1[9] == 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k5 == 1 && (Game.k3 != 0) && Game.mas_play1_1[9] == 0)
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -210,7 +210,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
         }
-        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k6 == 1 && (Game.k1 != 0) && Game.mas_play1_1[9] == 0)
+        else if (Game.k1 == 1 && Game.k2 == 1 && Game.k4 == 1 && Game.k6 == 1 && (Game.k3 != 0) && Game.mas_play1_1[9] == 0)
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -219,7 +219,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
         }
-        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && (Game.k1 != 0) && Game.mas_play1_1[9] == 0)
+        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && (Game.k2 != 0) && Game.mas_play1_1[9] == 0)
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -228,7 +228,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
         }
-        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && (Game.k1 != 0) && Game.mas_play1_1[9] == 0)
+        else if (Game.k1 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && (Game.k2 != 0) && Game.mas_play1_1[9] == 0)
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -237,7 +237,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
         }
-        else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && (Game.k2 != 0) && Game.mas_play1_1[9] == 0)
+        else if (Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k5 >= 1 && (Game.k2 != 0) && Game.mas_play1_1[9] == 0)
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -246,7 +246,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
         }
-        else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && (Game.k2 != 0) && Game.mas_play1_1[9] == 0)
+        else if (Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && (Game.k5 != 0) && Game.mas_play1_1[9] == 0)
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -255,7 +255,7 @@ public class stop4 : MonoBehaviour
             Game.pl1[9].GetComponent<TextMesh>().text = "" + 30;
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
         }
-        else if (Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k6 == 1 && (Game.k3 != 0) && Game.mas_play1_1[9] == 0)
+        else if (Game.k3 >= 1 && Game.k4 >= 1 && Game.k5 >= 1 && Game.k6 >= 1 && (Game.k3 != 0) && Game.mas_play1_1[9] == 0)
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
             {
@@ -269,7 +269,7 @@ public class stop4 : MonoBehaviour
             Game.l1[9].GetComponent<BoxCollider2D>().enabled = true;
         }
         // Upper rows 0 to 5 show count × face. For example, two held 4s shows 8 on row 3. A row
-        // keeps its last label once its count drops to zero.
+        // is cleared once its count drops to zero.
         if (Game.mas_play1_1[0] == 0)
         {
             if (Game.n11 != 0)
@@ -280,6 +280,8 @@ public class stop4 : MonoBehaviour
                 // 25/30/40/50/100 whenever any face count is nonzero.
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
             }
+            else
+                Game.pl1[0].GetComponent<TextMesh>().text = "";
             if (Game.l1[0].GetComponent<BoxCollider2D>().enabled == false)
             {
                 Game.l1[0].GetComponent<BoxCollider2D>().enabled = true;
@@ -292,6 +294,8 @@ public class stop4 : MonoBehaviour
                 Game.pl1[1].GetComponent<TextMesh>().text = "" + Game.n22 * 2;
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
             }
+            else
+                Game.pl1[1].GetComponent<TextMesh>().text = "";
             if (Game.l1[1].GetComponent<BoxCollider2D>().enabled == false)
             {
                 Game.l1[1].GetComponent<BoxCollider2D>().enabled = true;
@@ -304,6 +308,8 @@ public class stop4 : MonoBehaviour
                 Game.pl1[2].GetComponent<TextMesh>().text = "" + Game.n33 * 3;
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
             }
+            else
+                Game.pl1[2].GetComponent<TextMesh>().text = "";
             if (Game.l1[2].GetComponent<BoxCollider2D>().enabled == false)
             {
                 Game.l1[2].GetComponent<BoxCollider2D>().enabled = true;
@@ -316,6 +322,8 @@ public class stop4 : MonoBehaviour
                 Game.pl1[3].GetComponent<TextMesh>().text = "" + Game.n44 * 4;
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
             }
+            else
+                Game.pl1[3].GetComponent<TextMesh>().text = "";
             if (Game.l1[3].GetComponent<BoxCollider2D>().enabled == false)
             {
                 Game.l1[3].GetComponent<BoxCollider2D>().enabled = true;
@@ -328,6 +336,8 @@ public class stop4 : MonoBehaviour
                 Game.pl1[4].GetComponent<TextMesh>().text = "" + Game.n55 * 5;
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
             }
+            else
+                Game.pl1[4].GetComponent<TextMesh>().text = "";
             if (Game.l1[4].GetComponent<BoxCollider2D>().enabled == false)
             {
                 Game.l1[4].GetComponent<BoxCollider2D>().enabled = true;
@@ -340,6 +350,8 @@ public class stop4 : MonoBehaviour
                 Game.pl1[5].GetComponent<TextMesh>().text = "" + Game.n66 * 6;
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
             }
+            else
+                Game.pl1[5].GetComponent<TextMesh>().text = "";
             if (Game.l1[5].GetComponent<BoxCollider2D>().enabled == false)
             {
                 Game.l1[5].GetComponent<BoxCollider2D>().enabled = true;
@@ -457,6 +469,7 @@ public class stop4 : MonoBehaviour
                             Game.source = Game.source - 1;
                             Game.k1--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 1)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n11--;
                             break;
@@ -464,6 +477,7 @@ public class stop4 : MonoBehaviour
                             Game.source = Game.source - 2;
                             Game.k2--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 2)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n22--;
                             break;
@@ -471,6 +485,7 @@ public class stop4 : MonoBehaviour
                             Game.source = Game.source - 3;
                             Game.k3--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 3)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n33--;
                             break;
@@ -478,6 +493,7 @@ public class stop4 : MonoBehaviour
                             Game.source = Game.source - 4;
                             Game.k4--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 4)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n44--;
                             break;
@@ -485,6 +501,7 @@ public class stop4 : MonoBehaviour
                             Game.source = Game.source - 5;
                             Game.k5--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 5)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n55--;
                             break;
@@ -492,6 +509,7 @@ public class stop4 : MonoBehaviour
                             Game.source = Game.source - 6;
                             Game.k6--;
                             GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
+                            Game.mas_play1[System.Array.IndexOf(Game.mas_play1, 6)] = Game.mas_play1[Game.index];
                             Game.mas_play1[Game.index] = 0;
                             Game.n66--;
                             break;

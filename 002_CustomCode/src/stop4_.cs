@@ -39,11 +39,11 @@ public class stop4_ : MonoBehaviour {
             {
                 // Shows the running total plus 9 once any face count reaches 3. For example,
                 // selecting 4,4,4,2,1 gives source2 = 15, so this shows 24.
-                Game.pl2[6].GetComponent<TextMesh>().text = "" + (9 + Game.source2);
+                Game.pl2[6].GetComponent<TextMesh>().text = "" + Game.source2;
                 // Several blocks write the shared "source" text in the same frame, and the last
                 // writer wins. When any upper slot with a non-zero count runs, it overwrites this
                 // with the plain source2.
-                GameObject.Find("source").GetComponent<TextMesh>().text = "" + (9 + Game.source2);
+                GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
                 if (Game.l2[6].GetComponent<BoxCollider2D>().enabled == false)
                 {
 
@@ -158,7 +158,7 @@ public class stop4_ : MonoBehaviour {
             }
         }
 
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k66 != 0
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k55 != 0
             && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
@@ -169,7 +169,7 @@ public class stop4_ : MonoBehaviour {
             }
         }
 
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k44 != 0
             && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
@@ -179,7 +179,7 @@ public class stop4_ : MonoBehaviour {
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k33 != 0
             && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
@@ -189,7 +189,7 @@ public class stop4_ : MonoBehaviour {
                 Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0
+        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k22 != 0
             && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
@@ -252,7 +252,7 @@ public class stop4_ : MonoBehaviour {
         }
 
         /////////////MESTO 10
-         if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k11 != 0
+         if (Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0
             && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -263,7 +263,7 @@ public class stop4_ : MonoBehaviour {
             }
         }
 
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k11 != 0
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k44 != 0
             && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -274,7 +274,7 @@ public class stop4_ : MonoBehaviour {
             }
         }
 
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k66 == 1 && Game.k11 != 0
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k66 == 1 && Game.k44 != 0
             && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -284,7 +284,7 @@ public class stop4_ : MonoBehaviour {
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k11 != 0
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k33 != 0
             && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -294,7 +294,7 @@ public class stop4_ : MonoBehaviour {
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k11 != 0
+        else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k33 != 0
             && Game.mas_play2_1[9] == 0)
         {
             // This branch sets the text but leaves the collider as it is.
@@ -302,7 +302,7 @@ public class stop4_ : MonoBehaviour {
             GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
 
         }
-        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k11 != 0
+        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k22 != 0
             && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -313,7 +313,7 @@ public class stop4_ : MonoBehaviour {
             }
 
         }
-        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k11 != 0
+        else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k22 != 0
             && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -323,7 +323,7 @@ public class stop4_ : MonoBehaviour {
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k22 != 0
+        else if (Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k55 >= 1 && Game.k22 != 0
             && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -333,7 +333,7 @@ public class stop4_ : MonoBehaviour {
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k22 != 0
+        else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k55 != 0
             && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -343,7 +343,7 @@ public class stop4_ : MonoBehaviour {
                 Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        else if (Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k33 != 0
+        else if (Game.k33 >= 1 && Game.k44 >= 1 && Game.k55 >= 1 && Game.k66 >= 1 && Game.k33 != 0
             && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -561,6 +561,7 @@ public class stop4_ : MonoBehaviour {
                                     Game.source2--;
                                     Game.k11--;
                                     GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                                    Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 1)] = Game.mas_play2[Game.index2];
                                     Game.mas_play2[Game.index2] = 0;
                                     Game.n111--;
                                     break;
@@ -568,6 +569,7 @@ public class stop4_ : MonoBehaviour {
                                     Game.source2 = Game.source2 - 2;
                                     Game.k22--;
                                     GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                                    Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 2)] = Game.mas_play2[Game.index2];
                                     Game.mas_play2[Game.index2] = 0;
                                     Game.n222--;
                                     break;
@@ -575,6 +577,7 @@ public class stop4_ : MonoBehaviour {
                                     Game.source2 = Game.source2 - 3;
                                     Game.k33--;
                                     GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                                    Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 3)] = Game.mas_play2[Game.index2];
                                     Game.mas_play2[Game.index2] = 0;
                                     Game.n333--;
                                     break;
@@ -582,6 +585,7 @@ public class stop4_ : MonoBehaviour {
                                     Game.source2 = Game.source2 - 4;
                                     Game.k44--;
                                     GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                                    Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 4)] = Game.mas_play2[Game.index2];
                                     Game.mas_play2[Game.index2] = 0;
                                     Game.n444--;
                                     break;
@@ -589,6 +593,7 @@ public class stop4_ : MonoBehaviour {
                                     Game.source2 = Game.source2 - 5;
                                     Game.k55--;
                                     GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                                    Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 5)] = Game.mas_play2[Game.index2];
                                     Game.mas_play2[Game.index2] = 0;
                                     Game.n555--;
                                     break;
@@ -596,6 +601,7 @@ public class stop4_ : MonoBehaviour {
                                     Game.source2 = Game.source2 - 6;
                                     Game.k66--;
                                     GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
+                                    Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 6)] = Game.mas_play2[Game.index2];
                                     Game.mas_play2[Game.index2] = 0;
                                     Game.n666--;
                                     break;

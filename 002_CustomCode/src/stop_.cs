@@ -40,8 +40,8 @@ public class stop_ : MonoBehaviour
 		// 14 shows 23.
 		if ((Game.k11 >= 3 || Game.k22 >= 3 || Game.k33 >= 3 || Game.k44 >= 3 || Game.k55 >= 3 || Game.k66 >= 3) && Game.mas_play2_1[6] == 0)
 		{
-			Game.pl2[6].GetComponent<TextMesh>().text = string.Empty + (9 + Game.source2);
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + (9 + Game.source2);
+			Game.pl2[6].GetComponent<TextMesh>().text = string.Empty + Game.source2;
+			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
 			if (!Game.l2[6].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[6].GetComponent<BoxCollider2D>().enabled = true;
@@ -117,7 +117,7 @@ public class stop_ : MonoBehaviour
 				Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
 			}
 		}
-		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k66 != 0 && Game.mas_play2_1[10] == 0)
+		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
 		{
 			Game.pl2[10].GetComponent<TextMesh>().text = string.Empty + 40;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 40;
@@ -126,7 +126,7 @@ public class stop_ : MonoBehaviour
 				Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
 			}
 		}
-		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
+		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k44 != 0 && Game.mas_play2_1[10] == 0)
 		{
 			Game.pl2[10].GetComponent<TextMesh>().text = string.Empty + 40;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 40;
@@ -135,7 +135,7 @@ public class stop_ : MonoBehaviour
 				Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
 			}
 		}
-		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
+		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k33 != 0 && Game.mas_play2_1[10] == 0)
 		{
 			Game.pl2[10].GetComponent<TextMesh>().text = string.Empty + 40;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 40;
@@ -144,7 +144,7 @@ public class stop_ : MonoBehaviour
 				Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
 			}
 		}
-		else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
+		else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k22 != 0 && Game.mas_play2_1[10] == 0)
 		{
 			Game.pl2[10].GetComponent<TextMesh>().text = string.Empty + 40;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 40;
@@ -183,7 +183,7 @@ public class stop_ : MonoBehaviour
 		// Row 9 is worth 30. It needs exactly one each of four faces, and each branch tests one
 		// set of four faces. The tallies must be exactly 1, so a pair among the four faces does
 		// not match.
-		if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+		if (Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
 		{
 			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
@@ -192,7 +192,7 @@ public class stop_ : MonoBehaviour
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
 			}
 		}
-		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k44 != 0 && Game.mas_play2_1[9] == 0)
 		{
 			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
@@ -201,7 +201,7 @@ public class stop_ : MonoBehaviour
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
 			}
 		}
-		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k66 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k66 == 1 && Game.k44 != 0 && Game.mas_play2_1[9] == 0)
 		{
 			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
@@ -210,7 +210,7 @@ public class stop_ : MonoBehaviour
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
 			}
 		}
-		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
 		{
 			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
@@ -219,21 +219,12 @@ public class stop_ : MonoBehaviour
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
 			}
 		}
-		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
 		{
 			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
 		}
-		else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
-		{
-			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
-			if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
-			{
-				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
-			}
-		}
-		else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
+		else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
 		{
 			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
@@ -242,7 +233,7 @@ public class stop_ : MonoBehaviour
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
 			}
 		}
-		else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
+		else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
 		{
 			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
@@ -251,7 +242,7 @@ public class stop_ : MonoBehaviour
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
 			}
 		}
-		else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
+		else if (Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k55 >= 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
 		{
 			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
@@ -260,7 +251,16 @@ public class stop_ : MonoBehaviour
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
 			}
 		}
-		else if (Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
+		else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[9] == 0)
+		{
+			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
+			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
+			if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
+			{
+				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
+			}
+		}
+		else if (Game.k33 >= 1 && Game.k44 >= 1 && Game.k55 >= 1 && Game.k66 >= 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
 		{
 			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
 			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
@@ -452,6 +452,7 @@ public class stop_ : MonoBehaviour
 						Game.source2--;
 						Game.k11--;
 						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 1)] = Game.mas_play2[Game.index2];
 						Game.mas_play2[Game.index2] = 0;
 						Game.n111--;
 						break;
@@ -459,6 +460,7 @@ public class stop_ : MonoBehaviour
 						Game.source2 -= 2;
 						Game.k22--;
 						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 2)] = Game.mas_play2[Game.index2];
 						Game.mas_play2[Game.index2] = 0;
 						Game.n222--;
 						break;
@@ -466,6 +468,7 @@ public class stop_ : MonoBehaviour
 						Game.source2 -= 3;
 						Game.k33--;
 						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 3)] = Game.mas_play2[Game.index2];
 						Game.mas_play2[Game.index2] = 0;
 						Game.n333--;
 						break;
@@ -473,6 +476,7 @@ public class stop_ : MonoBehaviour
 						Game.source2 -= 4;
 						Game.k44--;
 						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 4)] = Game.mas_play2[Game.index2];
 						Game.mas_play2[Game.index2] = 0;
 						Game.n444--;
 						break;
@@ -480,6 +484,7 @@ public class stop_ : MonoBehaviour
 						Game.source2 -= 5;
 						Game.k55--;
 						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 5)] = Game.mas_play2[Game.index2];
 						Game.mas_play2[Game.index2] = 0;
 						Game.n555--;
 						break;
@@ -487,6 +492,7 @@ public class stop_ : MonoBehaviour
 						Game.source2 -= 6;
 						Game.k66--;
 						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 6)] = Game.mas_play2[Game.index2];
 						Game.mas_play2[Game.index2] = 0;
 						Game.n666--;
 						break;

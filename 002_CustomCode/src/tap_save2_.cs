@@ -40,8 +40,8 @@ public class tap_save2_ : MonoBehaviour {
         if ((Game.k11 >= 3 || Game.k22 >= 3 || Game.k33 >= 3 || Game.k44 >= 3 || Game.k55 >= 3 || Game.k66 >= 3) && Game.mas_play2_1[6] == 0)
         {
             // The same sum is shown and added to summa_pl2. Keep the two expressions identical.
-            Game.pl2[6].GetComponent<TextMesh>().text = "" + (9 + Game.source2);
-            Game.summa_pl2 += (9 + Game.source2);
+            Game.pl2[6].GetComponent<TextMesh>().text = "" + Game.source2;
+            Game.summa_pl2 += Game.source2;
             Game.pl2[6].GetComponent<TextMesh>().color = Color.black;
             Game.mas_play2_1[6] = 1;
 

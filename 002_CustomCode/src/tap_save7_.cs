@@ -3,7 +3,7 @@ using CustomCode;
 
 
 /// <summary>
-/// Scores box 13: 100 once box 11 is marked, else zero.
+/// Scores box 13: 100 once box 11 is marked and five of a kind is held again, else zero.
 /// </summary>
 public class tap_save7_ : MonoBehaviour {
 	public GameObject t11;
@@ -29,7 +29,7 @@ public class tap_save7_ : MonoBehaviour {
 	}
 	void OnMouseUp () {
 		// count
-		if (Game.mas_play2_1 [11] == 1 && Game.mas_play2_1 [13] == 0) {
+		if (Game.mas_play2_1 [11] == 1 && Game.mas_play2_1 [13] == 0 && (Game.k11 >= 5 || Game.k22 >= 5 || Game.k33 >= 5 || Game.k44 >= 5 || Game.k55 >= 5 || Game.k66 >= 5)) {
 			Game.pl2 [13].GetComponent<TextMesh> ().text = "" + 100;
 			Game.summa_pl2 += 100;
 			Game.pl2 [13].GetComponent<TextMesh> ().color = Color.black;

@@ -4,7 +4,7 @@ using System;
 namespace UnityEngine
 {
 	// Off Android there is no Java VM; on Android it stands in for the native ad/events plugin.
-	public class AndroidJavaObject
+	public class AndroidJavaObject : IDisposable
 	{
 		readonly string className;
 
@@ -21,6 +21,9 @@ namespace UnityEngine
 		{
 			Debug.Log("AndroidJavaObject: " + className + "." + methodName);
 		}
+
+		// The stand-in holds no Java reference, so there is nothing to release.
+		public void Dispose() { }
 	}
 }
 

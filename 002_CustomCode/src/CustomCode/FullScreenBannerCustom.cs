@@ -28,11 +28,11 @@ namespace CustomCode
 			{
 				if (Application.platform == RuntimePlatform.Android)
 				{
-					// A fresh Java wrapper is made per call only to reach the static method. Every
-					// exception is logged and swallowed, so a missing plugin does not stop the
-					// caller.
-					AndroidJavaObject plugin = new AndroidJavaObject("com.am.events.Event");
-					plugin.CallStatic("newSceneEvent");
+					// A fresh Java wrapper is made per call only to reach the static method, and is
+					// disposed right after. Every exception is logged and swallowed, so a missing
+					// plugin does not stop the caller.
+					using (AndroidJavaObject plugin = new AndroidJavaObject("com.am.events.Event"))
+						plugin.CallStatic("newSceneEvent");
 				}
 			}
 			catch (System.Exception e)
@@ -48,8 +48,8 @@ namespace CustomCode
 			{
 				if (Application.platform == RuntimePlatform.Android)
 				{
-					AndroidJavaObject plugin = new AndroidJavaObject("com.am.events.Event");
-					plugin.CallStatic("pauseSceneEvent");
+					using (AndroidJavaObject plugin = new AndroidJavaObject("com.am.events.Event"))
+						plugin.CallStatic("pauseSceneEvent");
 				}
 			}
 			catch (System.Exception e)
@@ -65,8 +65,8 @@ namespace CustomCode
 			{
 				if (Application.platform == RuntimePlatform.Android)
 				{
-					AndroidJavaObject plugin = new AndroidJavaObject("com.am.events.Event");
-					plugin.CallStatic("resumeSceneEvent");
+					using (AndroidJavaObject plugin = new AndroidJavaObject("com.am.events.Event"))
+						plugin.CallStatic("resumeSceneEvent");
 				}
 			}
 			catch (System.Exception e)
@@ -82,8 +82,8 @@ namespace CustomCode
 			{
 				if (Application.platform == RuntimePlatform.Android)
 				{
-					AndroidJavaObject plugin = new AndroidJavaObject("com.am.events.Event");
-					plugin.CallStatic("applicationInactiveEvent");
+					using (AndroidJavaObject plugin = new AndroidJavaObject("com.am.events.Event"))
+						plugin.CallStatic("applicationInactiveEvent");
 				}
 			}
 			catch (System.Exception e)
@@ -99,8 +99,8 @@ namespace CustomCode
 			{
 				if (Application.platform == RuntimePlatform.Android)
 				{
-					AndroidJavaObject plugin = new AndroidJavaObject("com.am.events.Event");
-					plugin.CallStatic("showInterstitial");
+					using (AndroidJavaObject plugin = new AndroidJavaObject("com.am.events.Event"))
+						plugin.CallStatic("showInterstitial");
 				}
 			}
 			catch (System.Exception e)
