@@ -8,8 +8,9 @@ using Text = UnityEngine.UI.Text;
 using Object = System.Object;
 
 /// <summary>
-/// Scoring button for slot 6, three of a kind: 9 plus Game.source when any face count k1..k6 is at
-/// least 3, otherwise zero.
+/// Scoring button for slot 6, three of a kind: Game.source when any face count k1..k6 is at least
+/// 3, otherwise zero.
+
 /// </summary>
 public class Tap_save2 : MonoBehaviour {
 	public GameObject t7, dice1, dice2, dice3, dice4, dice5, b1,b2;
@@ -34,7 +35,7 @@ public class Tap_save2 : MonoBehaviour {
 	void OnMouseUp(){
 		// Four or five of a kind also pass, since the test is >= 3. The slot must be open (0).
 		if ((Game.k1 >= 3 || Game.k2 >= 3 || Game.k3 >= 3 || Game.k4 >= 3 || Game.k5 >= 3 || Game.k6 >= 3) && Game.mas_play1_1[6] == 0) {
-				// For example, Game.source = 11 shows and adds 20.
+				// For example, Game.source = 11 shows and adds 11.
 				Game.pl1[6].GetComponent<TextMesh>().text = "" + Game.source;
 				Game.summa_pl1 += Game.source;
 				Game.pl1[6].GetComponent<TextMesh>().color = Color.black;

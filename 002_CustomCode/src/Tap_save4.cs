@@ -8,7 +8,7 @@ using Text = UnityEngine.UI.Text;
 using Object = System.Object;
 
 /// <summary>
-/// Scoring button for slot 10, large straight: a flat 40 when five different faces each appear
+/// Scoring button for slot 10, large straight: a flat 40 when the faces 1-5 or 2-6 each appear
 /// once, otherwise zero.
 /// </summary>
 public class Tap_save4 : MonoBehaviour {
@@ -36,8 +36,9 @@ public class Tap_save4 : MonoBehaviour {
 	
 	void OnMouseUp(){
 		// The six branches cover each way of leaving one face out of k1..k6 and requiring the
-		// other five counts to equal 1. With five dice, that means five different faces. The extra
-		// != 0 terms cannot change the result once the == 1 tests hold.
+		// other five counts to equal 1. Each != 0 term names the face that makes the five a run,
+		// so only 1-5 and 2-6 score; a gapped set would need a sixth die.
+
 		if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
 			flag = true;
 		} else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {

@@ -8,8 +8,7 @@ using Text = UnityEngine.UI.Text;
 using Object = System.Object;
 
 /// <summary>
-/// Scoring button for slot 9, small straight: a flat 30 when four different faces each appear
-/// exactly once.
+/// Scoring button for slot 9, small straight: a flat 30 when four faces in a row each appear.
 /// </summary>
 public class Tap_save6 : MonoBehaviour {
 	public GameObject t7, dice1, dice2, dice3, dice4, dice5, b1,b2;
@@ -34,9 +33,10 @@ public class Tap_save6 : MonoBehaviour {
 	}
 	
 	void OnMouseUp(){
-		// Ten branches check ten chosen sets of four faces, each needing a count of exactly 1. A
-		// face shown twice gives a count of 2 and fails, so a roll such as 1,2,3,4,4 scores 0
-		// here.
+		// Ten branches check ten chosen sets of four faces. The runs 1-4, 2-5 and 3-6 need a count
+		// of at least 1, so a roll such as 1,2,3,4,4 scores 30; the other sets need a count of
+		// exactly 1 and, last, the face that closes their gap.
+
 		if (Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0) {
 			flag = true;
 		}else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k4 !=0 && Game.mas_play1_1[9] == 0) {

@@ -23,7 +23,7 @@ public class stop : MonoBehaviour
     void Update()
     {
         // Game.k1..k6 count held dice per face. Any count of 3 or more makes slot 6 show the held
-        // sum plus 9. Slot 6 then also stays clickable, as it does when nothing qualifies.
+        // sum. Slot 6 then also stays clickable, as it does when nothing qualifies.
         if (Game.k1 >= 3 || Game.k2 >= 3 || Game.k3 >= 3 || Game.k4 >= 3 || Game.k5 >= 3 || Game.k6 >= 3)
         {
             // mas_play1_1[n] == 0 means slot n is still free. Taken slots get no new value or
@@ -34,7 +34,8 @@ public class stop : MonoBehaviour
                 {
                     Game.l1[6].GetComponent<BoxCollider2D>().enabled = true;
                 }
-                // This shows the held sum plus 9, so a held 4,4,4 (sum 12) shows 21.
+                // This shows the held sum, so a held 4,4,4 shows 12.
+
                 Game.pl1[6].GetComponent<TextMesh>().text = "" + Game.source;
                 // Several blocks write the shared "source" label in one frame, and the last
                 // matching block wins. The upper-section blocks at the end write Game.source back
@@ -116,9 +117,9 @@ public class stop : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source;
             }
         }
-        // Slot 10 shows 40 when five different faces are each held exactly once. Each branch
-        // leaves out one face, which covers 1-5, 2-6 and the gapped sets. A count of 2 on any
-        // listed face fails that branch.
+        // Slot 10 shows 40 for a run of five faces, 1-5 or 2-6, each held exactly once. Each
+        // branch names five faces and, last, the face that makes them a run, so a gapped set
+        // (which would need a sixth die) never matches.
         if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k5 != 0)
         {
             if (Game.mas_play1_1[10] == 0)
@@ -221,9 +222,10 @@ public class stop : MonoBehaviour
                 Game.l1[8].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        // Slot 9 shows 30 when four listed faces are each held exactly once. The first branch that
-        // matches wins, and all of them give the same value. A doubled face in the set, as in
-        // 1,2,2,3,4, fails because its count is 2.
+        // Slot 9 shows 30 for a run of four faces. The runs 1-4, 2-5 and 3-6 only need each face
+        // held, so a doubled face, as in 1,2,2,3,4, still counts. The other branches name four
+        // faces held once and, last, the face that closes their gap, so they match only a run.
+
         if (Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k1 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
@@ -530,9 +532,10 @@ public class stop : MonoBehaviour
                 {
                     Game.mas_random_bool[i] = 1;
                     Game.stop--;
-                    // Index is decremented before the write below, which clears the most recently
-                    // recorded entry. That entry may belong to a different die than the one
-                    // clicked.
+                    // Index is decremented before the writes below: the most recently recorded
+                    // entry moves into this die's entry and is then cleared, so the record keeps
+                    // the faces still held.
+
                     Game.index--;
                     // This restores the spot saved when this die was held. It relies on p1 having
                     // been set by an earlier hold of this same instance.

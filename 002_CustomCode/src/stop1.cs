@@ -42,8 +42,9 @@ public class stop1 : MonoBehaviour
                     Game.l1[6].GetComponent<BoxCollider2D>().enabled = true;
                 }
                 
-                // Shows 9 more than the running total when any face appears at least three times.
-                // For example, with a total of 17 it shows 26.
+                // Shows the running total when any face appears at least three times. For example,
+                // with a total of 17 it shows 17.
+
                 Game.pl1[6].GetComponent<TextMesh>().text = "" + Game.source;
                 // The "source" label is written by several blocks in turn within one frame, so the
                 // last matching block in this method decides what it shows.
@@ -144,9 +145,9 @@ public class stop1 : MonoBehaviour
                 
             }
         }
-        // Five different faces, each exactly once, preview 40. The chain checks each way of
-        // leaving one face out, and the first match wins. All branches write the same value, so
-        // their order only matters for which one is reached.
+        // A run of five faces, 1-5 or 2-6, each exactly once, previews 40. Each branch names five
+        // faces and, last, the face that makes them a run, so a gapped set never matches. All
+        // branches write the same value, so their order only matters for which one is reached.
         if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k5!=0)
         {
             if (Game.mas_play1_1[10] == 0)
@@ -275,8 +276,10 @@ public class stop1 : MonoBehaviour
                 }
             }
         }
-        // Four different faces, each exactly once, preview 30. Each branch is one choice of four
-        // faces out of six. A face counted twice fails the "== 1" test for that face.
+        // A run of four faces previews 30. The runs 1-4, 2-5 and 3-6 need each face at least once,
+        // so a doubled face still counts; the other branches name four faces once each and, last,
+        // the face that closes their gap.
+
         if (Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k1 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
@@ -618,9 +621,10 @@ public class stop1 : MonoBehaviour
                 {
                     Game.mas_random_bool[i] = 1;
                     Game.stop--;
-                    // index is decremented before use, so the slot cleared below is the one at the
-                    // new index: the most recently filled slot. stop and index can go below zero
-                    // if more dice are put back than were set aside.
+                    // index is decremented before use: the most recently filled slot, at the new
+                    // index, moves into this die's slot and is then cleared. stop and index can go
+                    // below zero if more dice are put back than were set aside.
+
                     Game.index--;
                     // Restores the position saved when this instance was last set aside. Before
                     // any set-aside, p1 is the default zero vector.

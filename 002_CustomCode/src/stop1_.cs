@@ -47,7 +47,8 @@ public class stop1_ : MonoBehaviour
         {
             if (Game.mas_play2_1[6] == 0)
             {
-                // The three-of-a-kind preview adds 9 to the running total. A total of 12 shows 21.
+                // The three-of-a-kind preview is the running total. A total of 12 shows 12.
+
                 Game.pl2[6].GetComponent<TextMesh>().text = "" + Game.source2;
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
                 // In every branch, an open box keeps its collider on so it stays clickable, even
@@ -140,8 +141,9 @@ public class stop1_ : MonoBehaviour
             }
         }
 
-        // Five-face straight: five different faces each counted exactly once, one per branch.
-        // Because each listed face must equal 1, any repeated face fails every branch.
+        // Five-face straight: a run of five faces, 1-5 or 2-6, each counted exactly once. Each
+        // branch names five faces and, last, the face that makes them a run, so a gapped set
+        // never matches.
         if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
@@ -234,8 +236,10 @@ public class stop1_ : MonoBehaviour
                 }
         }
 
-        // Four-face straight: four listed faces each counted exactly once. With five dice, a fifth
-        // die that repeats a listed face makes that count 2, so that branch fails.
+        // Four-face straight: the runs 1-4, 2-5 and 3-6 need each face at least once, so a fifth
+        // die that repeats a face still counts. The other branches name four faces counted once
+        // and, last, the face that closes their gap.
+
         if (Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -508,9 +512,10 @@ public class stop1_ : MonoBehaviour
                 if (gameObject.GetComponent<SpriteRenderer>().name == Game.obis2[i].GetComponent<SpriteRenderer>().name)
                 {
                     Game.mas_random_bool2[i] = 1;
-                    // Undo order: both slot counters drop first, so the slot cleared below is the
-                    // one just below the new index2. That is the most recently filled slot, which
-                    // is not necessarily the slot this die took.
+                    // Undo order: both slot counters drop first. The most recently filled slot, at
+                    // the new index2, moves into the slot holding this die's face and is then
+                    // cleared.
+
                     Game.stop2--;
                     Game.index2--;
                     // Goes back to the position saved when this same die was placed. If this die

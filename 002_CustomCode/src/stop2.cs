@@ -36,8 +36,8 @@ public class stop2 : MonoBehaviour {
 	/// Game.mas_play1_1 entry is 0, which means it has not been used yet.
 	/// </summary>
 	void Update () {	
-		// Three or more of one face. The preview is 9 plus the held sum, so 5,5,5 gives 15 + 9 =
-		// 24.
+		// Three or more of one face. The preview is the held sum, so 5,5,5 gives 15.
+
 		if(Game.k1>=3 || Game.k2>=3 || Game.k3>=3 || Game.k4>=3 || Game.k5>=3 || Game.k6>=3) 
 		{ 
 			if(Game.mas_play1_1[6]==0) {
@@ -92,8 +92,8 @@ public class stop2 : MonoBehaviour {
 		}
 
 
-		// Five different faces, each held once, give 40. The six branches cover every way to leave
-		// out one face, and the first match wins.
+		// A run of five faces, 1-5 or 2-6, each held once, gives 40. Each branch names five faces
+		// and, last, the face that makes them a run, so a gapped set never matches.
 		if((Game.k1==1 && Game.k2==1 && Game.k3==1 && Game.k4==1 && Game.k5==1 &&  Game.k5!=0)  && Game.mas_play1_1[10]==0) {   
 			if(!Game.l1[10].GetComponent<BoxCollider2D>().enabled)  { Game.l1[10].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[10].GetComponent<TextMesh>().text=""+40; GameObject.Find("source").GetComponent<TextMesh>().text= ""+40;
@@ -143,8 +143,10 @@ public class stop2 : MonoBehaviour {
 			if(Game.mas_play1_1[8]==0) 	if(!Game.l1[8].GetComponent<BoxCollider2D>().enabled)  { Game.l1[8].GetComponent<BoxCollider2D>().enabled = true; }
 		}
 
-		// Four different faces each held exactly once give 30. Each branch names one set of four
-		// faces.
+		// A run of four faces gives 30. The runs 1-4, 2-5 and 3-6 need each face held at least
+		// once; the other branches name four faces held once and, last, the face that closes their
+		// gap.
+
 		if((Game.k1>=1 && Game.k2>=1 && Game.k3>=1 && Game.k4>=1 &&  Game.k1!=0)  && Game.mas_play1_1[9]==0) {   
 			if(!Game.l1[9].GetComponent<BoxCollider2D>().enabled)  { Game.l1[9].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[9].GetComponent<TextMesh>().text=""+30; GameObject.Find("source").GetComponent<TextMesh>().text= ""+30;
@@ -278,8 +280,9 @@ public class stop2 : MonoBehaviour {
 			for(int i=0; i<Game.obis.Length; i++){
 				if(gameObject.GetComponent<SpriteRenderer>().name == Game.obis[i].GetComponent<SpriteRenderer>().name) {
 					Game.mas_random_bool[i] = 1;
-					// Game.index is decremented before the write below, so the slot cleared is the
-					// last one filled, whichever die is released.
+					// Game.index is decremented before the writes below: the last slot filled moves
+					// into this die's slot and is then cleared, whichever die is released.
+
 					Game.stop--;
 					Game.index--;
 					// Restores the position saved when this die was held.

@@ -37,7 +37,7 @@ public class stop2_ : MonoBehaviour
             // rewritten or re-enabled here.
             if (Game.mas_play2_1[6] == 0)
             {
-                // With faces 3,3,3,5,5 set aside, source2 is 19, so this cell shows 28.
+                // With faces 3,3,3,5,5 set aside, source2 is 19, so this cell shows 19.
                 Game.pl2[6].GetComponent<TextMesh>().text = "" + Game.source2;
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
                 if (!Game.l2[6].GetComponent<BoxCollider2D>().enabled)
@@ -116,8 +116,9 @@ public class stop2_ : MonoBehaviour
                 }
             }
         }
-        // Five set-aside dice with exactly one on each of five different faces score 40. The
-        // branches are tried in order, and only the first match writes.
+        // Five set-aside dice that run 1-5 or 2-6 score 40. Each branch names five faces and,
+        // last, the face that makes them a run, so a gapped set never matches. The branches are
+        // tried in order, and only the first match writes.
         if ((Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1) && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + (40);
@@ -206,8 +207,10 @@ public class stop2_ : MonoBehaviour
                 Game.l2[8].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        // Each branch needs exactly one die on each of the four faces it names. The first branch
-        // that matches wins, and every branch gives 30.
+        // A run of four faces gives 30. The runs 1-4, 2-5 and 3-6 need at least one die on each
+        // face; the other branches need one die on each face they name and, last, the face that
+        // closes their gap. The first branch that matches wins.
+
         if ((Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
@@ -467,8 +470,9 @@ public class stop2_ : MonoBehaviour
                 {
                     Game.mas_random_bool2[i] = 1;
                     Game.stop2--;
-                    // index2 is stepped back before the clear, so the cleared slot in mas_play2 is
-                    // the last one written, not necessarily the slot this die filled.
+                    // index2 is stepped back before the clear: the last slot written in mas_play2
+                    // moves into the slot this die filled and is then cleared.
+
                     Game.index2--;
                     // This moves the die back to the position saved when it was set aside.
                     gameObject.transform.localPosition = p1;

@@ -44,7 +44,8 @@ public class stop3 : MonoBehaviour
                 {
                     Game.l1[6].GetComponent<BoxCollider2D>().enabled = true;
                 }
-                // The label shows the running sum plus 9. For example, a source of 12 shows 21.
+                // The label shows the running sum. For example, a source of 12 shows 12.
+
                 Game.pl1[6].GetComponent<TextMesh>().text = "" + Game.source;
               
        
@@ -152,10 +153,9 @@ public class stop3 : MonoBehaviour
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + (Game.source);
             }
         }
-        // Large straight needs five different faces, each selected exactly once. The five branches
-        // cover the faces 1-5, 1-4 with 6, and the three other sets of five that include 6. The
-        // first match wins, and all of them set the same 40. The "!= 0" terms add nothing beyond
-        // the "== 1" tests next to them.
+        // Large straight needs a run of five faces, 1-5 or 2-6, each selected exactly once. Each
+        // branch names five faces and, in its "!= 0" term, the face that makes them a run, so a
+        // gapped set never matches. The first match wins, and all of them set the same 40.
         if ((Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k5!=0 && Game.mas_play1_1[10]==0))
         {
             if (Game.l1[10].GetComponent<BoxCollider2D>().enabled == false)
@@ -269,9 +269,11 @@ public class stop3 : MonoBehaviour
                 }
             }
         }
-        // Small straight needs four consecutive faces with a count of exactly 1 each. A set like
-        // 1,2,3,4 where 2 was picked twice fails this test, because its count is 2. Each branch
-        // names one set of four faces; the first match sets 30.
+        // Small straight needs four consecutive faces, each picked at least once, so 1,2,3,4 with
+        // 2 picked twice still counts. The runs test ">= 1"; the other branches name four faces
+        // picked once and, in their "!= 0" term, the face that closes their gap. The first match
+        // sets 30.
+
         if ((Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0))
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
@@ -584,9 +586,10 @@ public class stop3 : MonoBehaviour
                 {
 
                     Game.mas_random_bool[i] = 1;
-                    // stop and index are decremented before the clear below. The entry reset is
-                    // therefore the one at the new index, which is the most recently written slot
-                    // and not necessarily this die's.
+                    // stop and index are decremented before the clear below. The most recently
+                    // written entry, at the new index, moves into this die's entry and is then
+                    // reset.
+
                     Game.stop--;
                     Game.index--;
                     // The die returns to the position stored by the last select on this instance.

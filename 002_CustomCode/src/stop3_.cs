@@ -23,8 +23,9 @@ public class stop3_ : MonoBehaviour
     }
     void Update()
     {
-        // Three of a kind: any face held at least three times shows 9 plus the running total in
-        // slot 6, as long as slot 6 is still unused (mas_play2_1 entry 0).
+        // Three of a kind: any face held at least three times shows the running total in slot 6,
+        // as long as slot 6 is still unused (mas_play2_1 entry 0).
+
         if (Game.k11 >= 3 || Game.k22 >= 3 || Game.k33 >= 3 || Game.k44 >= 3 || Game.k55 >= 3 || Game.k66 >= 3)
         {
             if (Game.mas_play2_1[6] == 0)
@@ -113,9 +114,9 @@ public class stop3_ : MonoBehaviour
                 }
             }
         }
-        // Large straight: each branch requires five distinct faces, one each, which out of six
-        // faces means exactly one face is missing. The six branches cover every missing face; all
-        // of them award 40 to slot 10.
+        // Large straight: a run of five faces, 1-5 or 2-6, one each. Each branch names five faces
+        // and, last, the face that makes them a run, so a gapped set never matches; all of them
+        // award 40 to slot 10.
         if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
         {
             Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
@@ -210,9 +211,11 @@ public class stop3_ : MonoBehaviour
                 Game.l2[8].GetComponent<BoxCollider2D>().enabled = true;
             }
         }
-        // Small straight: four faces held once each. Each branch tests one set of four faces, and
-        // slot 9 is worth 30. The first branch that matches wins, so the remaining checks are
-        // skipped.
+        // Small straight: a run of four faces, and slot 9 is worth 30. The runs 1-4, 2-5 and 3-6
+        // need each face held at least once; the other branches name four faces held once and,
+        // last, the face that closes their gap. The first branch that matches wins, so the
+        // remaining checks are skipped.
+
         if (Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -473,8 +476,9 @@ public class stop3_ : MonoBehaviour
         else
         {
             // Putting a die back reverses the pick step by step. index2 is decremented before the
-            // write, so the cleared mas_play2 entry is the last one filled, which is not
-            // necessarily this die's own position.
+            // writes, so the last mas_play2 entry filled moves into this die's entry and is then
+            // cleared.
+
             k = 1;
             for (int a = 0; a < Game.obis2.Length; a++)
             {

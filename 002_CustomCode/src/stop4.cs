@@ -23,9 +23,9 @@ public class stop4 : MonoBehaviour
     }
     void Update()
     {
-        // Three of a kind (row 6) scores the sum of all held dice. It displays 9 + source, so the
-        // shown value is offset from the plain sum. For example, held 4,4,4 gives source 12 and
-        // shows 21.
+        // Three of a kind (row 6) scores the sum of all held dice. For example, held 4,4,4 gives
+        // source 12 and shows 12.
+
         if ((Game.k1 >= 3 || Game.k2 >= 3 || Game.k3 >= 3 || Game.k4 >= 3 || Game.k5 >= 3 || Game.k6>=3) && Game.mas_play1_1[6] == 0)
         {
             if (Game.l1[6].GetComponent<BoxCollider2D>().enabled == false)
@@ -95,9 +95,9 @@ public class stop4 : MonoBehaviour
             }
         }
 
-        // Large straight (row 10) scores 40 and requires exactly one of each of five distinct
-        // faces. The branches enumerate the six five-face subsets. The extra "!= 0" tests are
-        // already implied by the "== 1" tests.
+        // Large straight (row 10) scores 40 and requires a run of five faces, 1-5 or 2-6, one of
+        // each. The branches enumerate the six five-face subsets; each "!= 0" test names the face
+        // that makes its subset a run, so a gapped subset never matches.
         if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4==1 && Game.k5==1 && (Game.k5!=0) && Game.mas_play1_1[10] == 0)
         {
             if (Game.l1[10].GetComponent<BoxCollider2D>().enabled == false)
@@ -172,8 +172,10 @@ public class stop4 : MonoBehaviour
         {
             Game.l1[8].GetComponent<BoxCollider2D>().enabled = true;
         }
-        // Small straight (row 9) scores 30 when four chosen faces each appear exactly once. The
-        // branches are checked in order, and the first match wins.
+        // Small straight (row 9) scores 30 for a run of four faces. The runs 1-4, 2-5 and 3-6 need
+        // each face at least once; the other branches need four faces once each and, last, the
+        // face that closes their gap. The branches are checked in order, and the first match wins.
+
         if (Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && (Game.k1 != 0) && Game.mas_play1_1[9] == 0)
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
@@ -455,8 +457,9 @@ public class stop4 : MonoBehaviour
                 {
                     Game.mas_random_bool[b] = 1;
                     // Release undoes a hold in reverse: stop and index step back first, so
-                    // mas_play1[index] clears the slot most recently filled. It does not clear the
-                    // slot this particular die filled, so released order matters.
+                    // mas_play1[index] is the slot most recently filled. It moves into the slot
+                    // this particular die filled and is then cleared.
+
                     Game.stop--;
                     // index is decremented without a lower bound, so it relies on releases never
                     // outnumbering holds.

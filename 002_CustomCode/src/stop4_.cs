@@ -37,8 +37,9 @@ public class stop4_ : MonoBehaviour {
         {
             if (Game.mas_play2_1[6] == 0)
             {
-                // Shows the running total plus 9 once any face count reaches 3. For example,
-                // selecting 4,4,4,2,1 gives source2 = 15, so this shows 24.
+                // Shows the running total once any face count reaches 3. For example, selecting
+                // 4,4,4,2,1 gives source2 = 15, so this shows 15.
+
                 Game.pl2[6].GetComponent<TextMesh>().text = "" + Game.source2;
                 // Several blocks write the shared "source" text in the same frame, and the last
                 // writer wins. When any upper slot with a non-zero count runs, it overwrites this
@@ -543,10 +544,11 @@ public class stop4_ : MonoBehaviour {
                         {
                             Game.mas_random_bool2[j] = 1;
                             Game.stop2--;
-                            // index2 is decremented before it is used. The cleared slot in
-                            // mas_play2 is therefore the most recently written position, not
-                            // necessarily the one this die filled. Once index2 drops below 0, the
-                            // next write goes out of range.
+                            // index2 is decremented before it is used. The most recently written
+                            // position in mas_play2 moves into the one this die filled and is
+                            // then cleared. Once index2 drops below 0, the next write goes out of
+                            // range.
+
                             Game.index2--;
                             // Restores the position saved at selection time. If this instance
                             // never selected anything, p1 is still the default zero vector.

@@ -36,8 +36,9 @@ public class stop_ : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
-		// Row 6 needs at least three of one face. It shows the running total plus 9, so a total of
-		// 14 shows 23.
+		// Row 6 needs at least three of one face. It shows the running total, so a total of 14
+		// shows 14.
+
 		if ((Game.k11 >= 3 || Game.k22 >= 3 || Game.k33 >= 3 || Game.k44 >= 3 || Game.k55 >= 3 || Game.k66 >= 3) && Game.mas_play2_1[6] == 0)
 		{
 			Game.pl2[6].GetComponent<TextMesh>().text = string.Empty + Game.source2;
@@ -106,8 +107,9 @@ public class stop_ : MonoBehaviour
 				}
 			}
 		}
-		// Row 10 is worth 40. It requires exactly one each of five different faces, and each
-		// branch below tests one set of five faces.
+		// Row 10 is worth 40. It requires a run of five faces, 1-5 or 2-6, one each. Each branch
+		// below tests one set of five faces and, last, the face that makes them a run, so a gapped
+		// set never matches.
 		if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
 		{
 			Game.pl2[10].GetComponent<TextMesh>().text = string.Empty + 40;
@@ -180,9 +182,10 @@ public class stop_ : MonoBehaviour
 		{
 			Game.l2[8].GetComponent<BoxCollider2D>().enabled = true;
 		}
-		// Row 9 is worth 30. It needs exactly one each of four faces, and each branch tests one
-		// set of four faces. The tallies must be exactly 1, so a pair among the four faces does
-		// not match.
+		// Row 9 is worth 30. It needs a run of four faces. The runs 1-4, 2-5 and 3-6 need each
+		// tally at least 1, so a pair among the four faces still matches; the other branches test
+		// four faces once each and, last, the face that closes their gap.
+
 		if (Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
 		{
 			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
@@ -442,8 +445,9 @@ public class stop_ : MonoBehaviour
 				{
 					Game.mas_random_bool2[j] = 1;
 					Game.stop2--;
-					// index2 is lowered before the write, so the slot cleared is the most recently
-					// filled one, not necessarily the one this die filled.
+					// index2 is lowered before the writes: the most recently filled slot moves into
+					// the one this die filled and is then cleared.
+
 					Game.index2--;
 					base.gameObject.transform.localPosition = this.p1;
 					switch (base.gameObject.GetComponent<SpriteRenderer>().sprite.name)

@@ -7,7 +7,7 @@ using UnityEngine;
 public class tap_save4_ : MonoBehaviour {
 
     /// <summary>
-    /// Run cell 10 on the second player's sheet. It scores a flat 40 when five different faces
+    /// Run cell 10 on the second player's sheet. It scores a flat 40 when the faces 1-5 or 2-6
     /// show, and 0 otherwise.
     /// </summary>
     public GameObject t7;
@@ -41,9 +41,10 @@ public class tap_save4_ : MonoBehaviour {
     void OnMouseUp()
     {
 
-        // Each branch drops one of the six faces and requires the other five at exactly 1. For
-        // example, faces 1, 2, 3, 4, 6 match the second branch. Every branch also requires the
-        // cell to be open.
+        // Each branch drops one of the six faces and requires the other five at exactly 1, and
+        // the face that makes them a run. For example, faces 1, 2, 3, 4, 6 would also need a 5,
+        // so they match no branch. Every branch also requires the cell to be open.
+
         if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
         {
             flag = true;

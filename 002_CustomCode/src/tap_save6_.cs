@@ -3,7 +3,8 @@ using CustomCode;
 
 
 /// <summary>
-/// Scores box 9: 30 when any listed set of four k fields is each exactly 1, else zero.
+/// Scores box 9: 30 when the held faces hold a run of four, else zero.
+
 /// </summary>
 public class tap_save6_ : MonoBehaviour {
 	public GameObject t7;
