@@ -10,7 +10,6 @@ using Object = System.Object;
 /// <summary>
 /// Scoring button for slot 6, three of a kind: Game.source when any face count k1..k6 is at least
 /// 3, otherwise zero.
-
 /// </summary>
 public class Tap_save2 : MonoBehaviour {
 	public GameObject t7, dice1, dice2, dice3, dice4, dice5, b1,b2;

@@ -38,7 +38,6 @@ public class Tap_save4 : MonoBehaviour {
 		// The six branches cover each way of leaving one face out of k1..k6 and requiring the
 		// other five counts to equal 1. Each != 0 term names the face that makes the five a run,
 		// so only 1-5 and 2-6 score; a gapped set would need a sixth die.
-
 		if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k5 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {
 			flag = true;
 		} else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k4 == 1 && Game.k6 == 1 && Game.k5 !=0 && Game.mas_play1_1[10] == 0) {

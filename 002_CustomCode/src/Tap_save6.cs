@@ -36,7 +36,6 @@ public class Tap_save6 : MonoBehaviour {
 		// Ten branches check ten chosen sets of four faces. The runs 1-4, 2-5 and 3-6 need a count
 		// of at least 1, so a roll such as 1,2,3,4,4 scores 30; the other sets need a count of
 		// exactly 1 and, last, the face that closes their gap.
-
 		if (Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0) {
 			flag = true;
 		}else if (Game.k1 == 1 && Game.k2 == 1 && Game.k3 == 1 && Game.k5 == 1 && Game.k4 !=0 && Game.mas_play1_1[9] == 0) {

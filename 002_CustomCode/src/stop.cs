@@ -35,7 +35,6 @@ public class stop : MonoBehaviour
                     Game.l1[6].GetComponent<BoxCollider2D>().enabled = true;
                 }
                 // This shows the held sum, so a held 4,4,4 shows 12.
-
                 Game.pl1[6].GetComponent<TextMesh>().text = "" + Game.source;
                 // Several blocks write the shared "source" label in one frame, and the last
                 // matching block wins. The upper-section blocks at the end write Game.source back
@@ -225,7 +224,6 @@ public class stop : MonoBehaviour
         // Slot 9 shows 30 for a run of four faces. The runs 1-4, 2-5 and 3-6 only need each face
         // held, so a doubled face, as in 1,2,2,3,4, still counts. The other branches name four
         // faces held once and, last, the face that closes their gap, so they match only a run.
-
         if (Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k1 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
@@ -535,7 +533,6 @@ public class stop : MonoBehaviour
                     // Index is decremented before the writes below: the most recently recorded
                     // entry moves into this die's entry and is then cleared, so the record keeps
                     // the faces still held.
-
                     Game.index--;
                     // This restores the spot saved when this die was held. It relies on p1 having
                     // been set by an earlier hold of this same instance.

@@ -44,7 +44,6 @@ public class stop1 : MonoBehaviour
                 
                 // Shows the running total when any face appears at least three times. For example,
                 // with a total of 17 it shows 17.
-
                 Game.pl1[6].GetComponent<TextMesh>().text = "" + Game.source;
                 // The "source" label is written by several blocks in turn within one frame, so the
                 // last matching block in this method decides what it shows.
@@ -279,7 +278,6 @@ public class stop1 : MonoBehaviour
         // A run of four faces previews 30. The runs 1-4, 2-5 and 3-6 need each face at least once,
         // so a doubled face still counts; the other branches name four faces once each and, last,
         // the face that closes their gap.
-
         if (Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k1 != 0)
         {
             if (Game.mas_play1_1[9] == 0)
@@ -624,7 +622,6 @@ public class stop1 : MonoBehaviour
                     // index is decremented before use: the most recently filled slot, at the new
                     // index, moves into this die's slot and is then cleared. stop and index can go
                     // below zero if more dice are put back than were set aside.
-
                     Game.index--;
                     // Restores the position saved when this instance was last set aside. Before
                     // any set-aside, p1 is the default zero vector.

@@ -48,7 +48,6 @@ public class stop1_ : MonoBehaviour
             if (Game.mas_play2_1[6] == 0)
             {
                 // The three-of-a-kind preview is the running total. A total of 12 shows 12.
-
                 Game.pl2[6].GetComponent<TextMesh>().text = "" + Game.source2;
                 GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
                 // In every branch, an open box keeps its collider on so it stays clickable, even
@@ -239,7 +238,6 @@ public class stop1_ : MonoBehaviour
         // Four-face straight: the runs 1-4, 2-5 and 3-6 need each face at least once, so a fifth
         // die that repeats a face still counts. The other branches name four faces counted once
         // and, last, the face that closes their gap.
-
         if (Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -515,7 +513,6 @@ public class stop1_ : MonoBehaviour
                     // Undo order: both slot counters drop first. The most recently filled slot, at
                     // the new index2, moves into the slot holding this die's face and is then
                     // cleared.
-
                     Game.stop2--;
                     Game.index2--;
                     // Goes back to the position saved when this same die was placed. If this die

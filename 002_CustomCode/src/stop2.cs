@@ -37,7 +37,6 @@ public class stop2 : MonoBehaviour {
 	/// </summary>
 	void Update () {	
 		// Three or more of one face. The preview is the held sum, so 5,5,5 gives 15.
-
 		if(Game.k1>=3 || Game.k2>=3 || Game.k3>=3 || Game.k4>=3 || Game.k5>=3 || Game.k6>=3) 
 		{ 
 			if(Game.mas_play1_1[6]==0) {
@@ -146,7 +145,6 @@ public class stop2 : MonoBehaviour {
 		// A run of four faces gives 30. The runs 1-4, 2-5 and 3-6 need each face held at least
 		// once; the other branches name four faces held once and, last, the face that closes their
 		// gap.
-
 		if((Game.k1>=1 && Game.k2>=1 && Game.k3>=1 && Game.k4>=1 &&  Game.k1!=0)  && Game.mas_play1_1[9]==0) {   
 			if(!Game.l1[9].GetComponent<BoxCollider2D>().enabled)  { Game.l1[9].GetComponent<BoxCollider2D>().enabled = true; }
 			Game.pl1[9].GetComponent<TextMesh>().text=""+30; GameObject.Find("source").GetComponent<TextMesh>().text= ""+30;
@@ -282,7 +280,6 @@ public class stop2 : MonoBehaviour {
 					Game.mas_random_bool[i] = 1;
 					// Game.index is decremented before the writes below: the last slot filled moves
 					// into this die's slot and is then cleared, whichever die is released.
-
 					Game.stop--;
 					Game.index--;
 					// Restores the position saved when this die was held.

@@ -210,7 +210,6 @@ public class stop2_ : MonoBehaviour
         // A run of four faces gives 30. The runs 1-4, 2-5 and 3-6 need at least one die on each
         // face; the other branches need one die on each face they name and, last, the face that
         // closes their gap. The first branch that matches wins.
-
         if ((Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0) && Game.mas_play2_1[9] == 0)  // малый стрит
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + (30);
@@ -472,7 +471,6 @@ public class stop2_ : MonoBehaviour
                     Game.stop2--;
                     // index2 is stepped back before the clear: the last slot written in mas_play2
                     // moves into the slot this die filled and is then cleared.
-
                     Game.index2--;
                     // This moves the die back to the position saved when it was set aside.
                     gameObject.transform.localPosition = p1;

@@ -45,7 +45,6 @@ public class stop3 : MonoBehaviour
                     Game.l1[6].GetComponent<BoxCollider2D>().enabled = true;
                 }
                 // The label shows the running sum. For example, a source of 12 shows 12.
-
                 Game.pl1[6].GetComponent<TextMesh>().text = "" + Game.source;
               
        
@@ -273,7 +272,6 @@ public class stop3 : MonoBehaviour
         // 2 picked twice still counts. The runs test ">= 1"; the other branches name four faces
         // picked once and, in their "!= 0" term, the face that closes their gap. The first match
         // sets 30.
-
         if ((Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && Game.k1 != 0 && Game.mas_play1_1[9] == 0))
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
@@ -589,7 +587,6 @@ public class stop3 : MonoBehaviour
                     // stop and index are decremented before the clear below. The most recently
                     // written entry, at the new index, moves into this die's entry and is then
                     // reset.
-
                     Game.stop--;
                     Game.index--;
                     // The die returns to the position stored by the last select on this instance.

@@ -25,7 +25,6 @@ public class stop3_ : MonoBehaviour
     {
         // Three of a kind: any face held at least three times shows the running total in slot 6,
         // as long as slot 6 is still unused (mas_play2_1 entry 0).
-
         if (Game.k11 >= 3 || Game.k22 >= 3 || Game.k33 >= 3 || Game.k44 >= 3 || Game.k55 >= 3 || Game.k66 >= 3)
         {
             if (Game.mas_play2_1[6] == 0)
@@ -215,7 +214,6 @@ public class stop3_ : MonoBehaviour
         // need each face held at least once; the other branches name four faces held once and,
         // last, the face that closes their gap. The first branch that matches wins, so the
         // remaining checks are skipped.
-
         if (Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
         {
             Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
@@ -478,7 +476,6 @@ public class stop3_ : MonoBehaviour
             // Putting a die back reverses the pick step by step. index2 is decremented before the
             // writes, so the last mas_play2 entry filled moves into this die's entry and is then
             // cleared.
-
             k = 1;
             for (int a = 0; a < Game.obis2.Length; a++)
             {

@@ -25,7 +25,6 @@ public class stop4 : MonoBehaviour
     {
         // Three of a kind (row 6) scores the sum of all held dice. For example, held 4,4,4 gives
         // source 12 and shows 12.
-
         if ((Game.k1 >= 3 || Game.k2 >= 3 || Game.k3 >= 3 || Game.k4 >= 3 || Game.k5 >= 3 || Game.k6>=3) && Game.mas_play1_1[6] == 0)
         {
             if (Game.l1[6].GetComponent<BoxCollider2D>().enabled == false)
@@ -175,7 +174,6 @@ public class stop4 : MonoBehaviour
         // Small straight (row 9) scores 30 for a run of four faces. The runs 1-4, 2-5 and 3-6 need
         // each face at least once; the other branches need four faces once each and, last, the
         // face that closes their gap. The branches are checked in order, and the first match wins.
-
         if (Game.k1 >= 1 && Game.k2 >= 1 && Game.k3 >= 1 && Game.k4 >= 1 && (Game.k1 != 0) && Game.mas_play1_1[9] == 0)
         {
             if (Game.l1[9].GetComponent<BoxCollider2D>().enabled == false)
@@ -459,7 +457,6 @@ public class stop4 : MonoBehaviour
                     // Release undoes a hold in reverse: stop and index step back first, so
                     // mas_play1[index] is the slot most recently filled. It moves into the slot
                     // this particular die filled and is then cleared.
-
                     Game.stop--;
                     // index is decremented without a lower bound, so it relies on releases never
                     // outnumbering holds.

@@ -39,7 +39,6 @@ public class stop4_ : MonoBehaviour {
             {
                 // Shows the running total once any face count reaches 3. For example, selecting
                 // 4,4,4,2,1 gives source2 = 15, so this shows 15.
-
                 Game.pl2[6].GetComponent<TextMesh>().text = "" + Game.source2;
                 // Several blocks write the shared "source" text in the same frame, and the last
                 // writer wins. When any upper slot with a non-zero count runs, it overwrites this
@@ -548,7 +547,6 @@ public class stop4_ : MonoBehaviour {
                             // position in mas_play2 moves into the one this die filled and is
                             // then cleared. Once index2 drops below 0, the next write goes out of
                             // range.
-
                             Game.index2--;
                             // Restores the position saved at selection time. If this instance
                             // never selected anything, p1 is still the default zero vector.

@@ -38,7 +38,6 @@ public class stop_ : MonoBehaviour
 	{
 		// Row 6 needs at least three of one face. It shows the running total, so a total of 14
 		// shows 14.
-
 		if ((Game.k11 >= 3 || Game.k22 >= 3 || Game.k33 >= 3 || Game.k44 >= 3 || Game.k55 >= 3 || Game.k66 >= 3) && Game.mas_play2_1[6] == 0)
 		{
 			Game.pl2[6].GetComponent<TextMesh>().text = string.Empty + Game.source2;
@@ -185,7 +184,6 @@ public class stop_ : MonoBehaviour
 		// Row 9 is worth 30. It needs a run of four faces. The runs 1-4, 2-5 and 3-6 need each
 		// tally at least 1, so a pair among the four faces still matches; the other branches test
 		// four faces once each and, last, the face that closes their gap.
-
 		if (Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
 		{
 			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
@@ -447,7 +445,6 @@ public class stop_ : MonoBehaviour
 					Game.stop2--;
 					// index2 is lowered before the writes: the most recently filled slot moves into
 					// the one this die filled and is then cleared.
-
 					Game.index2--;
 					base.gameObject.transform.localPosition = this.p1;
 					switch (base.gameObject.GetComponent<SpriteRenderer>().sprite.name)

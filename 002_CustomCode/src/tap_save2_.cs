@@ -37,7 +37,6 @@ public class tap_save2_ : MonoBehaviour {
 
         // If any of k11 to k66 reaches 3 and the cell is still open, the score is source2. For
         // example, source2 = 15 gives 15. Otherwise an open cell gets 0.
-
         if ((Game.k11 >= 3 || Game.k22 >= 3 || Game.k33 >= 3 || Game.k44 >= 3 || Game.k55 >= 3 || Game.k66 >= 3) && Game.mas_play2_1[6] == 0)
         {
             // The same sum is shown and added to summa_pl2. Keep the two expressions identical.

@@ -44,7 +44,6 @@ public class tap_save4_ : MonoBehaviour {
         // Each branch drops one of the six faces and requires the other five at exactly 1, and
         // the face that makes them a run. For example, faces 1, 2, 3, 4, 6 would also need a 5,
         // so they match no branch. Every branch also requires the cell to be open.
-
         if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
         {
             flag = true;

@@ -4,7 +4,6 @@ using CustomCode;
 
 /// <summary>
 /// Scores box 9: 30 when the held faces hold a run of four, else zero.
-
 /// </summary>
 public class tap_save6_ : MonoBehaviour {
 	public GameObject t7;
