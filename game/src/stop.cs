@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 public class stop : MonoBehaviour
@@ -9,8 +8,6 @@ public class stop : MonoBehaviour
     bool f1;
     public static int k = 1;
     public static int [] mas_bool;
-     static Dictionary<string, int> ce;
-     static Dictionary<string, int> cf;
     void Start()
     {
         // This array has five entries and is reset on every Start.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Each die sprite carries this script. Clicking toggles the die between its starting spot and the
@@ -16,12 +15,6 @@ public class stop1_ : MonoBehaviour
     /// exactly this value.
     /// </summary>
     private Vector3 p1;
-    private static Dictionary<string, int> ci;
-    private static Dictionary<string, int> cj;
-
-    public stop1_()
-    {
-    }
 
     /// <summary>
     /// Static, so every die shares one select/return toggle. When it is 1, the next click on any

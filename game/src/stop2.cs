@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Each instance is one die. Clicking it toggles the die between the rolled row and the held row,
@@ -20,8 +19,6 @@ public class stop2 : MonoBehaviour {
 	/// </summary>
 	Vector3 p1;
 
-	static Dictionary<string,int> ck;
-	static Dictionary<string,int> cl;
 
 
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -12,8 +11,6 @@ public class stop2_ : MonoBehaviour
     public static int[] mas_bool = new int[5];
     Vector3 p1;
 
-    static Dictionary<string, int> cm;
-    static Dictionary<string, int> cn;
 	// Use this for initialization
     public static int k = 1;
 	/// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 using UnityEngine.SceneManagement;
 
 /// <summary>
@@ -13,8 +12,6 @@ public class stop3_ : MonoBehaviour
     private int flag;
     public static int[] mas_bool;
     private Vector3 p1;
-    private static Dictionary<string, int> cq;
-    private static Dictionary<string, int> cr;
     public static int k = 1;
     void Start()
     {

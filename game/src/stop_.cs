@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -16,8 +15,6 @@ public class stop_ : MonoBehaviour
 	private int flag;
 	public static int[] mas_bool;
 	private Vector3 p1;
-	private static Dictionary<string, int> cw;
-	private static Dictionary<string, int> cx;
 
 	/// <summary>
 	/// Resets the shared toggle whenever any die starts, so the first click after a scene load
