@@ -338,8 +338,7 @@ public class Game : MScene {
 			return;
 		}
 
-        GameObject go = Instantiate(pause) as GameObject;
-		MPause scn = go.GetComponent<MPause> ();
+        Instantiate(pause);
 	}
 	
 	void showFinish (string text) { // показ информации по завершению 
