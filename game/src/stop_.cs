@@ -22,8 +22,8 @@ public class stop_ : MonoBehaviour
 	/// </summary>
 	private void Start()
 	{
-		stop_.mas_bool = new int[5];
-		stop_.k = 1;
+		mas_bool = new int[5];
+		k = 1;
 	}
 
 	/// <summary>
@@ -37,8 +37,8 @@ public class stop_ : MonoBehaviour
 		// shows 14.
 		if ((Game.k11 >= 3 || Game.k22 >= 3 || Game.k33 >= 3 || Game.k44 >= 3 || Game.k55 >= 3 || Game.k66 >= 3) && Game.mas_play2_1[6] == 0)
 		{
-			Game.pl2[6].GetComponent<TextMesh>().text = string.Empty + Game.source2;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+			Game.pl2[6].GetComponent<TextMesh>().text = "" + Game.source2;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 			if (!Game.l2[6].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[6].GetComponent<BoxCollider2D>().enabled = true;
@@ -51,7 +51,7 @@ public class stop_ : MonoBehaviour
 		// Row 7 needs at least four of one face and shows the plain running total.
 		if ((Game.k11 >= 4 || Game.k22 >= 4 || Game.k33 >= 4 || Game.k44 >= 4 || Game.k55 >= 4 || Game.k66 >= 4) && Game.mas_play2_1[7] == 0)
 		{
-			Game.pl2[7].GetComponent<TextMesh>().text = string.Empty + Game.source2;
+			Game.pl2[7].GetComponent<TextMesh>().text = "" + Game.source2;
 			if (!Game.l2[7].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[7].GetComponent<BoxCollider2D>().enabled = true;
@@ -64,8 +64,8 @@ public class stop_ : MonoBehaviour
 		// Row 11 needs five of a kind and is worth a flat 50.
 		if ((Game.k11 >= 5 || Game.k22 >= 5 || Game.k33 >= 5 || Game.k44 >= 5 || Game.k55 >= 5 || Game.k66 >= 5) && Game.mas_play2_1[11] == 0)
 		{
-			Game.pl2[11].GetComponent<TextMesh>().text = string.Empty + 50;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 50;
+			Game.pl2[11].GetComponent<TextMesh>().text = "" + 50;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 50;
 			if (!Game.l2[11].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[11].GetComponent<BoxCollider2D>().enabled = true;
@@ -81,8 +81,8 @@ public class stop_ : MonoBehaviour
 		{
 			if (Game.mas_play2_1[11] == 1 && Game.mas_play2_1[13] == 0)
 			{
-				Game.pl2[13].GetComponent<TextMesh>().text = string.Empty + 100;
-				GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 100;
+				Game.pl2[13].GetComponent<TextMesh>().text = "" + 100;
+				GameObject.Find("source").GetComponent<TextMesh>().text = "" + 100;
 				if (!Game.l2[13].GetComponent<BoxCollider2D>().enabled)
 				{
 					Game.l2[13].GetComponent<BoxCollider2D>().enabled = true;
@@ -95,8 +95,8 @@ public class stop_ : MonoBehaviour
 		{
 			if (Game.mas_play2_1[12] == 0)
 			{
-				Game.pl2[12].GetComponent<TextMesh>().text = string.Empty + Game.source2;
-				GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+				Game.pl2[12].GetComponent<TextMesh>().text = "" + Game.source2;
+				GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 				if (!Game.l2[12].GetComponent<BoxCollider2D>().enabled)
 				{
 					Game.l2[12].GetComponent<BoxCollider2D>().enabled = true;
@@ -108,8 +108,8 @@ public class stop_ : MonoBehaviour
 		// set never matches.
 		if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
 		{
-			Game.pl2[10].GetComponent<TextMesh>().text = string.Empty + 40;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 40;
+			Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
 			if (!Game.l2[10].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
@@ -117,8 +117,8 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
 		{
-			Game.pl2[10].GetComponent<TextMesh>().text = string.Empty + 40;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 40;
+			Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
 			if (!Game.l2[10].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
@@ -126,8 +126,8 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k44 != 0 && Game.mas_play2_1[10] == 0)
 		{
-			Game.pl2[10].GetComponent<TextMesh>().text = string.Empty + 40;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 40;
+			Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
 			if (!Game.l2[10].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
@@ -135,8 +135,8 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k33 != 0 && Game.mas_play2_1[10] == 0)
 		{
-			Game.pl2[10].GetComponent<TextMesh>().text = string.Empty + 40;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 40;
+			Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
 			if (!Game.l2[10].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
@@ -144,8 +144,8 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k22 != 0 && Game.mas_play2_1[10] == 0)
 		{
-			Game.pl2[10].GetComponent<TextMesh>().text = string.Empty + 40;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 40;
+			Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
 			if (!Game.l2[10].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
@@ -153,8 +153,8 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[10] == 0)
 		{
-			Game.pl2[10].GetComponent<TextMesh>().text = string.Empty + 40;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 40;
+			Game.pl2[10].GetComponent<TextMesh>().text = "" + 40;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 40;
 			if (!Game.l2[10].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[10].GetComponent<BoxCollider2D>().enabled = true;
@@ -167,8 +167,8 @@ public class stop_ : MonoBehaviour
 		// Row 8 is worth 25. It needs exactly three of one face and exactly two of another face.
 		if ((Game.k11 == 3 && Game.k22 == 2 || (Game.k11 == 3 && Game.k33 == 2) || (Game.k11 == 3 && Game.k44 == 2) || (Game.k11 == 3 && Game.k55 == 2) || (Game.k11 == 3 && Game.k66 == 2) || (Game.k22 == 3 && Game.k11 == 2) || (Game.k22 == 3 && Game.k33 == 2) || (Game.k22 == 3 && Game.k44 == 2) || (Game.k22 == 3 && Game.k55 == 2) || (Game.k22 == 3 && Game.k66 == 2) || (Game.k33 == 3 && Game.k11 == 2) || (Game.k33 == 3 && Game.k22 == 2) || (Game.k33 == 3 && Game.k44 == 2) || (Game.k33 == 3 && Game.k55 == 2) || (Game.k33 == 3 && Game.k66 == 2) || (Game.k44 == 3 && Game.k11 == 2) || (Game.k44 == 3 && Game.k22 == 2) || (Game.k44 == 3 && Game.k33 == 2) || (Game.k44 == 3 && Game.k55 == 2) || (Game.k44 == 3 && Game.k66 == 2) || (Game.k55 == 3 && Game.k11 == 2) || (Game.k55 == 3 && Game.k22 == 2) || (Game.k55 == 3 && Game.k33 == 2) || (Game.k55 == 3 && Game.k44 == 2) || (Game.k55 == 3 && Game.k66 == 2) || (Game.k66 == 3 && Game.k11 == 2) || (Game.k66 == 3 && Game.k22 == 2) || (Game.k66 == 3 && Game.k33 == 2) || (Game.k66 == 3 && Game.k44 == 2) || Game.k66 == 3 && Game.k55 == 2) && Game.mas_play2_1[8] == 0)
 		{
-			Game.pl2[8].GetComponent<TextMesh>().text = string.Empty + 25;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 25;
+			Game.pl2[8].GetComponent<TextMesh>().text = "" + 25;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 25;
 			if (!Game.l2[8].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[8].GetComponent<BoxCollider2D>().enabled = true;
@@ -183,8 +183,8 @@ public class stop_ : MonoBehaviour
 		// four faces once each and, last, the face that closes their gap.
 		if (Game.k11 >= 1 && Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k11 != 0 && Game.mas_play2_1[9] == 0)
 		{
-			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
+			Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
 			if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -192,8 +192,8 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k55 == 1 && Game.k44 != 0 && Game.mas_play2_1[9] == 0)
 		{
-			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
+			Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
 			if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -201,8 +201,8 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k33 == 1 && Game.k66 == 1 && Game.k44 != 0 && Game.mas_play2_1[9] == 0)
 		{
-			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
+			Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
 			if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -210,8 +210,8 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
 		{
-			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
+			Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
 			if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -219,13 +219,13 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k11 == 1 && Game.k22 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
 		{
-			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
+			Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
 		}
 		else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k55 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
 		{
-			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
+			Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
 			if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -233,8 +233,8 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k11 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
 		{
-			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
+			Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
 			if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -242,8 +242,8 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k22 >= 1 && Game.k33 >= 1 && Game.k44 >= 1 && Game.k55 >= 1 && Game.k22 != 0 && Game.mas_play2_1[9] == 0)
 		{
-			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
+			Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
 			if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -251,8 +251,8 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k22 == 1 && Game.k33 == 1 && Game.k44 == 1 && Game.k66 == 1 && Game.k55 != 0 && Game.mas_play2_1[9] == 0)
 		{
-			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
+			Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
 			if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -260,8 +260,8 @@ public class stop_ : MonoBehaviour
 		}
 		else if (Game.k33 >= 1 && Game.k44 >= 1 && Game.k55 >= 1 && Game.k66 >= 1 && Game.k33 != 0 && Game.mas_play2_1[9] == 0)
 		{
-			Game.pl2[9].GetComponent<TextMesh>().text = string.Empty + 30;
-			GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + 30;
+			Game.pl2[9].GetComponent<TextMesh>().text = "" + 30;
+			GameObject.Find("source").GetComponent<TextMesh>().text = "" + 30;
 			if (!Game.l2[9].GetComponent<BoxCollider2D>().enabled)
 			{
 				Game.l2[9].GetComponent<BoxCollider2D>().enabled = true;
@@ -277,8 +277,8 @@ public class stop_ : MonoBehaviour
 		{
 			if (Game.n111 != 0)
 			{
-				Game.pl2[0].GetComponent<TextMesh>().text = string.Empty + Game.n111;
-				GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+				Game.pl2[0].GetComponent<TextMesh>().text = "" + Game.n111;
+				GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 			}
 			if (!Game.l2[0].GetComponent<BoxCollider2D>().enabled)
 			{
@@ -289,8 +289,8 @@ public class stop_ : MonoBehaviour
 		{
 			if (Game.n222 != 0)
 			{
-				Game.pl2[1].GetComponent<TextMesh>().text = string.Empty + Game.n222 * 2;
-				GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+				Game.pl2[1].GetComponent<TextMesh>().text = "" + Game.n222 * 2;
+				GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 			}
 			if (!Game.l2[1].GetComponent<BoxCollider2D>().enabled)
 			{
@@ -301,8 +301,8 @@ public class stop_ : MonoBehaviour
 		{
 			if (Game.n333 != 0)
 			{
-				Game.pl2[2].GetComponent<TextMesh>().text = string.Empty + Game.n333 * 3;
-				GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+				Game.pl2[2].GetComponent<TextMesh>().text = "" + Game.n333 * 3;
+				GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 			}
 			if (!Game.l2[2].GetComponent<BoxCollider2D>().enabled)
 			{
@@ -313,8 +313,8 @@ public class stop_ : MonoBehaviour
 		{
 			if (Game.n444 != 0)
 			{
-				Game.pl2[3].GetComponent<TextMesh>().text = string.Empty + Game.n444 * 4;
-				GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+				Game.pl2[3].GetComponent<TextMesh>().text = "" + Game.n444 * 4;
+				GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 			}
 			if (!Game.l2[3].GetComponent<BoxCollider2D>().enabled)
 			{
@@ -325,8 +325,8 @@ public class stop_ : MonoBehaviour
 		{
 			if (Game.n555 != 0)
 			{
-				Game.pl2[4].GetComponent<TextMesh>().text = string.Empty + Game.n555 * 5;
-				GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+				Game.pl2[4].GetComponent<TextMesh>().text = "" + Game.n555 * 5;
+				GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 			}
 			if (!Game.l2[4].GetComponent<BoxCollider2D>().enabled)
 			{
@@ -337,8 +337,8 @@ public class stop_ : MonoBehaviour
 		{
 			if (Game.n666 != 0)
 			{
-				Game.pl2[5].GetComponent<TextMesh>().text = string.Empty + Game.n666 * 6;
-				GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+				Game.pl2[5].GetComponent<TextMesh>().text = "" + Game.n666 * 6;
+				GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 			}
 			if (!Game.l2[5].GetComponent<BoxCollider2D>().enabled)
 			{
@@ -354,69 +354,69 @@ public class stop_ : MonoBehaviour
 	/// </summary>
 	private void OnMouseUp()
 	{
-		if (stop_.k == 1)
+		if (k == 1)
 		{
-			stop_.k = 2;
+			k = 2;
 			for (int i = 0; i < Game.obis2.Length; i++)
 			{
 				// Dice are matched to obis2 entries by object name, so the names must be unique.
 				// If two names are the same, both slots are toggled.
-				if (base.gameObject.GetComponent<SpriteRenderer>().name == Game.obis2[i].GetComponent<SpriteRenderer>().name)
+				if (gameObject.GetComponent<SpriteRenderer>().name == Game.obis2[i].GetComponent<SpriteRenderer>().name)
 				{
 					// Remembers where the die was so it can go back there. The position is stored
 					// per die, so it survives when other dice are clicked.
-					this.p1 = base.gameObject.transform.localPosition;
+					p1 = gameObject.transform.localPosition;
 					// Only the first five set-aside dice get a slot position from mas_x and mas_y.
 					// Any later die stays where it is.
 					if (Game.stop2 < 5)
 					{
-						base.gameObject.transform.localPosition = new Vector3(Game.mas_x[Game.stop2], Game.mas_y[Game.stop2], base.gameObject.transform.localPosition.z);
+						gameObject.transform.localPosition = new Vector3(Game.mas_x[Game.stop2], Game.mas_y[Game.stop2], gameObject.transform.localPosition.z);
 					}
 					Game.mas_random_bool2[i] = 0;
 					Game.stop2++;
 					// The face comes from the sprite name, so the sprite names must stay "dice1"
 					// to "dice6". Any other name changes neither the score nor the tallies.
-					switch (base.gameObject.GetComponent<SpriteRenderer>().sprite.name)
+					switch (gameObject.GetComponent<SpriteRenderer>().sprite.name)
 					{
 					case "dice1":
 						Game.source2++;
 						Game.k11++;
-						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 						Game.mas_play2[Game.index2] = 1;
 						Game.n111++;
 						break;
 					case "dice2":
 						Game.source2 += 2;
 						Game.k22++;
-						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 						Game.mas_play2[Game.index2] = 2;
 						Game.n222++;
 						break;
 					case "dice3":
 						Game.source2 += 3;
 						Game.k33++;
-						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 						Game.mas_play2[Game.index2] = 3;
 						Game.n333++;
 						break;
 					case "dice4":
 						Game.source2 += 4;
 						Game.k44++;
-						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 						Game.mas_play2[Game.index2] = 4;
 						Game.n444++;
 						break;
 					case "dice5":
 						Game.source2 += 5;
 						Game.k55++;
-						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 						Game.mas_play2[Game.index2] = 5;
 						Game.n555++;
 						break;
 					case "dice6":
 						Game.source2 += 6;
 						Game.k66++;
-						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 						Game.mas_play2[Game.index2] = 6;
 						Game.n666++;
 						break;
@@ -433,23 +433,23 @@ public class stop_ : MonoBehaviour
 		{
 			// Returning a die reverses exactly what setting it aside did: it lowers stop2 and
 			// index2 and takes the face back off the score and the tallies.
-			stop_.k = 1;
+			k = 1;
 			for (int j = 0; j < Game.obis2.Length; j++)
 			{
-				if (base.gameObject.GetComponent<SpriteRenderer>().name == Game.obis2[j].GetComponent<SpriteRenderer>().name)
+				if (gameObject.GetComponent<SpriteRenderer>().name == Game.obis2[j].GetComponent<SpriteRenderer>().name)
 				{
 					Game.mas_random_bool2[j] = 1;
 					Game.stop2--;
 					// index2 is lowered before the writes: the most recently filled slot moves into
 					// the one this die filled and is then cleared.
 					Game.index2--;
-					base.gameObject.transform.localPosition = this.p1;
-					switch (base.gameObject.GetComponent<SpriteRenderer>().sprite.name)
+					gameObject.transform.localPosition = p1;
+					switch (gameObject.GetComponent<SpriteRenderer>().sprite.name)
 					{
 					case "dice1":
 						Game.source2--;
 						Game.k11--;
-						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 						Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 1)] = Game.mas_play2[Game.index2];
 						Game.mas_play2[Game.index2] = 0;
 						Game.n111--;
@@ -457,7 +457,7 @@ public class stop_ : MonoBehaviour
 					case "dice2":
 						Game.source2 -= 2;
 						Game.k22--;
-						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 						Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 2)] = Game.mas_play2[Game.index2];
 						Game.mas_play2[Game.index2] = 0;
 						Game.n222--;
@@ -465,7 +465,7 @@ public class stop_ : MonoBehaviour
 					case "dice3":
 						Game.source2 -= 3;
 						Game.k33--;
-						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 						Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 3)] = Game.mas_play2[Game.index2];
 						Game.mas_play2[Game.index2] = 0;
 						Game.n333--;
@@ -473,7 +473,7 @@ public class stop_ : MonoBehaviour
 					case "dice4":
 						Game.source2 -= 4;
 						Game.k44--;
-						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 						Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 4)] = Game.mas_play2[Game.index2];
 						Game.mas_play2[Game.index2] = 0;
 						Game.n444--;
@@ -481,7 +481,7 @@ public class stop_ : MonoBehaviour
 					case "dice5":
 						Game.source2 -= 5;
 						Game.k55--;
-						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 						Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 5)] = Game.mas_play2[Game.index2];
 						Game.mas_play2[Game.index2] = 0;
 						Game.n555--;
@@ -489,7 +489,7 @@ public class stop_ : MonoBehaviour
 					case "dice6":
 						Game.source2 -= 6;
 						Game.k66--;
-						GameObject.Find("source").GetComponent<TextMesh>().text = string.Empty + Game.source2;
+						GameObject.Find("source").GetComponent<TextMesh>().text = "" + Game.source2;
 						Game.mas_play2[System.Array.IndexOf(Game.mas_play2, 6)] = Game.mas_play2[Game.index2];
 						Game.mas_play2[Game.index2] = 0;
 						Game.n666--;

@@ -11,6 +11,6 @@ public class summa_pl1 : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
-		base.gameObject.GetComponent<TextMesh>().text = string.Empty + Game.summa_pl1;
+		gameObject.GetComponent<TextMesh>().text = "" + Game.summa_pl1;
 	}
 }
