@@ -21,7 +21,6 @@ public class stop2 : MonoBehaviour {
 
 
 
-
 	void Start(){
 		mas_bool = new int[5];
 		k = 1;
